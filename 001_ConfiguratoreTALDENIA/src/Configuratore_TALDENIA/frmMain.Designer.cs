@@ -1,0 +1,366 @@
+using System.Deployment;
+using System.Windows.Forms;
+using System.IO;
+using System.IO.Ports;
+using ModbusRTUSerial;
+using IniClassReadWrite;
+
+
+namespace Configuratore_TALDENIA
+{
+    public partial class frmMain : global::System.Windows.Forms.Form
+    {
+        private const int DAC_1 = 10;
+        private const int DAC_2 = 11;
+        private const int DAC_3 = 12;
+        private const int DAC_4 = 13;
+
+        private const int Kv = 18;
+        private const int Ki = 19;
+        private const int Inserzione = 20;
+        private const int ModbusAddr = 21;
+        private const int SerBaudrate = 22;
+        private const int SerParity = 23;
+        private const int Matricola = 26;
+
+        private string[] descrizioni;
+        private string[] tipi;
+        private string[] curve;
+        private string[] Insert;
+
+        private global::System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+
+        private global::System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+
+        private global::System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+
+        private global::System.Windows.Forms.Button cmdSettings;
+
+        private global::System.Windows.Forms.Button cmdWrite;
+
+        private global::System.Windows.Forms.Button cmdRead;
+
+        private global::System.Windows.Forms.Button cmdConnetti;
+
+        private global::System.Windows.Forms.Button cmdDisconnetti;
+
+        private global::System.Windows.Forms.Label label9;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac8;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac7;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac6;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac5;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac4;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac3;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac2;
+
+        private global::System.Windows.Forms.ComboBox cbIngressiDac1;
+
+        private global::System.Windows.Forms.Label label11;
+
+        private global::System.Windows.Forms.Label label10;
+
+        private global::System.Windows.Forms.Label label14;
+
+        private global::System.Windows.Forms.Label label15;
+
+        private global::System.Windows.Forms.Label label13;
+
+        private global::System.Windows.Forms.Label label12;
+
+        private global::System.Windows.Forms.Label label16;
+
+        private global::System.Windows.Forms.Label label17;
+
+        private global::System.Windows.Forms.Label label22;
+
+        private global::System.Windows.Forms.Label label23;
+
+        private global::System.Windows.Forms.Label label20;
+
+        private global::System.Windows.Forms.Label label21;
+
+        private global::System.Windows.Forms.Label label18;
+
+        private global::System.Windows.Forms.Label label19;
+
+        private global::System.Windows.Forms.Label label25;
+
+        private global::System.Windows.Forms.Label label24;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC6;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC5;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC4;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC3;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC2;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC1;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC8;
+
+        private global::System.Windows.Forms.ComboBox cbCurvaDAC7;
+
+        private global::System.Windows.Forms.Label label26;
+
+        private global::System.Windows.Forms.ComboBox cbInsezione;
+
+        private global::System.Windows.Forms.Label label27;
+
+        private global::System.Windows.Forms.Label label28;
+
+        private global::IniClassReadWrite.INI iniLanguage;
+
+        private void languageSelection(string s)
+        {
+            iniLanguage.FileName = Application.StartupPath + @"/Language.ini";
+
+            string k = s;
+
+            s = iniLanguage.GetIniValue(k, "IntestazioneForm", "Configuratore Taldenia");
+            this.Text = s;
+            s = iniLanguage.GetIniValue(k, "MenuFile", "File");
+            fileToolStripMenuItem.Text = s;
+            s = iniLanguage.GetIniValue(k, "MenuExit", "Uscita");
+            exitToolStripMenuItem.Text = s;
+            s = iniLanguage.GetIniValue(k, "MenuSettings", "Impostazioni");
+            settingsToolStripMenuItem.Text = s;
+            s = iniLanguage.GetIniValue(k, "lblIngresso", "Ingresso");
+            label9.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 1", "Val. Min");
+            label10.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 2", "Ingresso");
+            label12.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 3", "Val. Max");
+            label11.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 4", "Ingresso");
+            label13.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 5", "F.S. min out");
+            label15.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 6", "(mV/µA)");
+            label14.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 7", "F.S. min out");
+            label17.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 8", "(mV/µA)");
+            label16.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 9", "Tarat. min out");
+            label19.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 10", "(mV/µA)");
+            label18.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 11", "Tarat. max out");
+            label21.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 12", "(mV/µA)");
+            label20.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 13", "Tipo");
+            label23.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 14", "(mV/µA)");
+            label22.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 15", "Kv:");
+            label24.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 16", "Ki:");
+            label25.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 17", "Inserzione:");
+            label26.Text = s;
+            s = iniLanguage.GetIniValue(k, "label 18", "Indirizzo modbus:");
+            label27.Text = s;          
+            s = iniLanguage.GetIniValue(k, "label 19", "N. Matricola:");
+            label28.Text = s;
+
+            s = iniLanguage.GetIniValue(k, "cmd Connetti", "Connetti");
+            cmdConnetti.Text = s;
+            s = iniLanguage.GetIniValue(k, "cmd Disconnetti", "Disconnetti");
+            cmdDisconnetti.Text = s;
+            s = iniLanguage.GetIniValue(k, "cmd Read", "Leggi");
+            cmdRead.Text = s;
+            s = iniLanguage.GetIniValue(k, "cmd write", "Scrivi");
+            cmdWrite.Text = s;
+            s = iniLanguage.GetIniValue(k, "cmd settings", "Impostazioni");
+            cmdSettings.Text = s;
+
+
+            
+
+
+
+            descrizioni = new string[100];
+            s = iniLanguage.GetIniValue(k, "descrizioni 0", "Reset uscita DAC");
+            descrizioni[0] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 1", "Tensione fase 1");
+            descrizioni[1] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 2", "Tensione fase 2");
+            descrizioni[2] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 3", "Tensione fase 3");
+            descrizioni[3] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 4", "Media fasi");
+            descrizioni[4] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 5", "Concatenata fase 1-2");
+            descrizioni[5] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 6", "Concatenata fase 2-3");
+            descrizioni[6] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 7", "Concatenata fase 3-1");
+            descrizioni[7] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 10", "Corrente fase 1");
+            descrizioni[DAC_1] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 11", "Corrente fase 2");
+            descrizioni[DAC_2] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 12", "Corrente fase 3");
+            descrizioni[DAC_3] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 13", "Corrente trifase");
+            descrizioni[DAC_4] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 20", "Pa fase 1");
+            descrizioni[20] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 21", "Pa fase 2");
+            descrizioni[ModbusAddr] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 22", "Pa fase 3");
+            descrizioni[SerBaudrate] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 23", "Potenza trifase attiva");
+            descrizioni[SerParity] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 30", "Pr fase 1");
+            descrizioni[30] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 31", "Pr fase 2");
+            descrizioni[31] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 32", "Pr fase 3");
+            descrizioni[32] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 33", "Potenza trifase reattiva");
+            descrizioni[33] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 40", "Papp fase 1");
+            descrizioni[40] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 41", "Papp fase 2");
+            descrizioni[41] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 42", "Papp fase 3");
+            descrizioni[42] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 43", "Potenza trifase apparente");
+            descrizioni[43] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 50", "Freq. sistema (fase 1)");
+            descrizioni[50] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 60", "Fattore potenza fase 1");
+            descrizioni[60] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 61", "Fattore potenza fase 2");
+            descrizioni[61] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 62", "Fattore potenza fase 3");
+            descrizioni[62] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 63", "Fattore potenza Trifase");
+            descrizioni[63] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 70", "38400");
+            descrizioni[70] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 71", "19200");
+            descrizioni[71] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 72", "9600");
+            descrizioni[72] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 73", "2");
+            descrizioni[73] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 74", "1");
+            descrizioni[74] = s;
+
+            s = iniLanguage.GetIniValue(k, "descrizioni 75", "None");
+            descrizioni[75] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 76", "Odd");
+            descrizioni[76] = s;
+            s = iniLanguage.GetIniValue(k, "descrizioni 77", "Even");
+            descrizioni[77] = s;
+
+            //DAC Combo
+            cbIngressiDac1.Items.Clear();
+            cbIngressiDac2.Items.Clear();
+            cbIngressiDac3.Items.Clear();
+            cbIngressiDac4.Items.Clear();
+            cbIngressiDac5.Items.Clear();
+            cbIngressiDac6.Items.Clear();
+            cbIngressiDac7.Items.Clear();
+            cbIngressiDac8.Items.Clear();
+
+            foreach (string o in descrizioni)
+            {
+                if (o != null)
+                {
+                    cbIngressiDac1.Items.Add(o);
+                    cbIngressiDac2.Items.Add(o);
+                    cbIngressiDac3.Items.Add(o);
+                    cbIngressiDac4.Items.Add(o);
+                    cbIngressiDac5.Items.Add(o);
+                    cbIngressiDac6.Items.Add(o);
+                    cbIngressiDac7.Items.Add(o);
+                    cbIngressiDac8.Items.Add(o);
+                }
+            }
+
+
+
+            //Tipi
+            tipi = new string[2];
+            s = iniLanguage.GetIniValue(k, "tipi 0", "mV");
+            tipi[0] = s;
+            s = iniLanguage.GetIniValue(k, "tipi 1", "µA");
+            tipi[1] = s;
+
+            //Curve
+            curve = new string[2];
+            s = iniLanguage.GetIniValue(k, "curve 0", "Lineare");
+            curve[0] = s;
+            s = iniLanguage.GetIniValue(k, "curve 1", "Quadratica");
+            curve[1] = s;
+
+            //Curve Combo
+            cbCurvaDAC1.Items.Clear();
+            cbCurvaDAC2.Items.Clear();
+            cbCurvaDAC3.Items.Clear();
+            cbCurvaDAC4.Items.Clear();
+            cbCurvaDAC5.Items.Clear();
+            cbCurvaDAC6.Items.Clear();
+            cbCurvaDAC7.Items.Clear();
+            cbCurvaDAC8.Items.Clear();
+
+            foreach (string o in curve)
+            {
+                if (o != null)
+                {
+                    cbCurvaDAC1.Items.Add(o);
+                    cbCurvaDAC2.Items.Add(o);
+                    cbCurvaDAC3.Items.Add(o);
+                    cbCurvaDAC4.Items.Add(o);
+                    cbCurvaDAC5.Items.Add(o);
+                    cbCurvaDAC6.Items.Add(o);
+                    cbCurvaDAC7.Items.Add(o);
+                    cbCurvaDAC8.Items.Add(o);
+                }
+            }
+
+            //Insert
+            Insert = new string[2];
+            s = iniLanguage.GetIniValue(k, "Inserzioni 0", "4 Fili");
+            Insert[0] = s;
+            s = iniLanguage.GetIniValue(k, "Inserzioni 1", "Aron");
+            Insert[1] = s;
+
+            //Insert Combo
+            cbInsezione.Items.Clear();
+
+            foreach (string o in Insert)
+            {
+                if (o != null)
+                {
+                    cbInsezione.Items.Add(o);
+                }
+            }
+        }
+
+    }
+}
