@@ -10,59 +10,6 @@ namespace Configuratore_TALDENIA
 {
     public partial class frmMain : Form
     {
-
-        /// <summary>
-        /// One register entry: valAttuale holds the value shown or edited, valoreLettura holds the
-        /// value after removing the baseline offset, and changed marks an entry that differs from
-        /// what was last read from the device.
-        /// </summary>
-        public struct dataStruct
-        {
-            public UInt16 address;      //indirizzo baseline
-            /// <summary>
-            /// Per-entry count taken from the register map; most entries use 2, the baud rate and
-            /// the VsTaldenia entries use 1, and the stop-bit entry uses 3.
-            /// </summary>
-            public UInt16 points;       //punti letti
-            public Decimal valAttuale;      //valore attuale
-            public Decimal valoreLettura;   //valore attuale - offset baseline
-            public bool changed;       //indica se il valore a cambiato rispetto al letto
-        }
-
-
-        /// <summary>
-        /// Whole register map plus the serial/Ethernet settings; each array's length and each
-        /// address are fixed once in dataClassInit, which must run before any array is indexed.
-        /// </summary>
-        public struct mainStruct
-        {
-            public UInt16 address;
-            public String attributes;
-
-            public dataStruct[] Dac1;
-            public dataStruct[] Dac2;
-            public dataStruct[] Dac3;
-            public dataStruct[] Dac4;
-            public dataStruct[] Dac5;
-            public dataStruct[] Dac6;
-            public dataStruct[] Dac7;
-            public dataStruct[] Dac8;
-            public dataStruct[] Kv;
-            public dataStruct[] Ki;
-            public dataStruct[] Inserzione;
-            public dataStruct[] AddModbus;
-            public dataStruct[] SerBaudrate;
-            public dataStruct[] SerParity;
-            public dataStruct[] SerStop;
-            public dataStruct[] Matricola;
-            public dataStruct[] VsTaldenia;
-            /// <summary>
-            /// Connection settings are filled by loadFromIni and written back by saveIni, so both
-            /// must name the same fields.
-            /// </summary>
-            public SerialPortReadMbusClass.serialData serial;
-        }
-
         /// <summary>
         /// Allocates every array and assigns its device address. Array lengths set the valid
         /// indexes: 9 per Dac, 2 for Kv and Ki, 20 for Matricola, 1 for the rest.

@@ -645,6 +645,40 @@ namespace Configuratore_TALDENIA
 
 		#region Events
 
+		public frmMain()
+		{
+			iniReader = new IniClassReadWrite.INI();
+			iniLanguage = new IniClassReadWrite.INI();
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Prepares the register map, reads Settings.ini and the Italian texts, then applies the
+		/// language saved in Settings.ini.
+		/// </summary>
+		private void frmMain_Load(object sender, EventArgs e)
+		{
+			dataClassInit();
+			loadFromIni();
+			stringArrayInit();
+			languageSelection(selLanguage);
+		}
+
+		/// <summary>
+		/// Stops the read and write loops and saves the settings.
+		/// </summary>
+		private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			writeSemaforo = false;
+			readSemaforo = false;
+			saveIni();
+		}
+
+		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.Close();
+		}
+
 		private void cmdSettings_Click(object sender, EventArgs e)
 		{
 			settings();

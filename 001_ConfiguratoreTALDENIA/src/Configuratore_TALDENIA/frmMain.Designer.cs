@@ -2,7 +2,6 @@ using System.Deployment;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
-using ModbusRTUSerial;
 using IniClassReadWrite;
 
 
@@ -14,6 +13,9 @@ namespace Configuratore_TALDENIA
         private const int DAC_2 = 11;
         private const int DAC_3 = 12;
         private const int DAC_4 = 13;
+        private const int DAC_5 = 14;
+        private const int DAC_6 = 15;
+        private const int DAC_8 = 17;
 
         private const int Kv = 18;
         private const int Ki = 19;
@@ -23,10 +25,186 @@ namespace Configuratore_TALDENIA
         private const int SerParity = 23;
         private const int Matricola = 26;
 
+        private mainStruct mainData;
+        private global::IniClassReadWrite.INI iniReader;
+        private global::System.Net.Sockets.Socket Sok;
+        private bool writeSemaforo;
+        private bool readSemaforo;
+        private bool filter;
+        private bool MatricolaEnab;
+        private string selLanguage;
+        private string[] Languages;
+        private global::System.Threading.Thread reading;
+        private global::System.Threading.Thread sending;
+
         private string[] descrizioni;
         private string[] tipi;
         private string[] curve;
         private string[] Insert;
+
+        private global::System.ComponentModel.IContainer components;
+
+        private global::System.Windows.Forms.GroupBox gbMain;
+
+        private global::System.Windows.Forms.MenuStrip msMain;
+
+        private global::System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+
+        private global::System.Windows.Forms.ProgressBar pbLeggiScrivi;
+
+        private global::System.IO.Ports.SerialPort spMain;
+
+        private global::System.Windows.Forms.Label label1;
+
+        private global::System.Windows.Forms.Label label2;
+
+        private global::System.Windows.Forms.Label label3;
+
+        private global::System.Windows.Forms.Label label4;
+
+        private global::System.Windows.Forms.Label label5;
+
+        private global::System.Windows.Forms.Label label6;
+
+        private global::System.Windows.Forms.Label label7;
+
+        private global::System.Windows.Forms.Label label8;
+
+        private global::System.Windows.Forms.Label label29;
+
+        private global::System.Windows.Forms.Label label30;
+
+        private global::System.Windows.Forms.Label label31;
+
+        private global::System.Windows.Forms.Label label32;
+
+        private global::System.Windows.Forms.TextBox tbMatricola;
+
+        private global::System.Windows.Forms.TextBox tbModbusAdd;
+
+        private global::System.Windows.Forms.TextBox tbVsTaldenia;
+
+        private global::System.Windows.Forms.ComboBox cbBaudrate1;
+
+        private global::System.Windows.Forms.ComboBox cbBitStop1;
+
+        private global::System.Windows.Forms.ComboBox cbParity1;
+
+        private global::System.Windows.Forms.TextBox txtKv;
+
+        private global::System.Windows.Forms.TextBox txtKi;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac1;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac2;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac3;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac4;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac5;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac6;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac7;
+
+        private global::System.Windows.Forms.TextBox txtValMinDac8;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac1;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac2;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac3;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac4;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac5;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac6;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac7;
+
+        private global::System.Windows.Forms.TextBox txtValMaxDac8;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac1;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac2;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac3;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac4;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac5;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac6;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac7;
+
+        private global::System.Windows.Forms.TextBox txtFsMinOutDac8;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac1;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac2;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac3;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac4;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac5;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac6;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac7;
+
+        private global::System.Windows.Forms.TextBox txtFsMaxOutDac8;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac1;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac2;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac3;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac4;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac5;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac6;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac7;
+
+        private global::System.Windows.Forms.TextBox txtTaratminOutDac8;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac1;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac2;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac3;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac4;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac5;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac6;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac7;
+
+        private global::System.Windows.Forms.TextBox txtTaratmaxOutDac8;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac1;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac2;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac3;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac4;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac5;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac6;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac7;
+
+        private global::System.Windows.Forms.TextBox txtTipoDac8;
 
         private global::System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
 
