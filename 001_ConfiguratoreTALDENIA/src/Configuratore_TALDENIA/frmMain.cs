@@ -811,5 +811,166 @@ namespace Configuratore_TALDENIA
 			Console.WriteLine("stop: " +DateTime.Now.Minute +" "+ DateTime.Now.Second +" "+ DateTime.Now.Millisecond);
 		}
 		
+		/// <summary>
+		/// Runs on a worker thread while readSemaforo stays true: the counterpart of thSend. Every
+		/// entry of the register map is read in order with a function 03 request (semaforo 3 =
+		/// build the frame, 0 = send, 1 = wait for the reply, 2 = store the first register in
+		/// valoreLettura); after the last entry readSemaforo is cleared and the values are shown.
+		/// </summary>
+		public void thRead()
+		{
+			Byte[] ToSend = new Byte[100];
+			Byte[] ToRec = new Byte[100];
+			UInt32 frameLen=0;
+			UInt32 expectedLen=0;
+			int valRec=0;
+			bool goodCRC;
+			UInt32 cycle=0;
+			UInt32 errore=0;
+			DialogResult risultato;
+			int semaforo=3;
+			// Tables in reading order, 102 entries in all; the arrays are shared with mainData,
+			// so what is stored here is what UpdateVideo_CB shows.
+			dataStruct[][] tabelle = { mainData.Dac1, mainData.Dac2, mainData.Dac3, mainData.Dac4, mainData.Dac5, mainData.Dac6, mainData.Dac7, mainData.Dac8,
+				mainData.Kv, mainData.Ki, mainData.Inserzione, mainData.AddModbus, mainData.SerBaudrate, mainData.SerParity, mainData.SerStop, mainData.VsTaldenia, mainData.Matricola };
+			int CBindex=0;
+			int index=0;
+			while (this.readSemaforo==true)
+			{
+				switch (semaforo)
+				{
+					case 3:
+						Modbus.CreateReadHoldRegsMessage(mainData.serial.mobbusAddress, tabelle[CBindex][index].address, tabelle[CBindex][index].points, ref ToSend, ref frameLen, ref expectedLen);
+						semaforo=0;
+						break;
+					case 0:
+						try
+						{
+							if (mainData.serial.ethernetMode)
+								Sok.Send(TCPFormat(ToSend, frameLen), 0, Convert.ToUInt16(frameLen+4), SocketFlags.None);
+							else
+							{
+								spMain.DiscardInBuffer();
+								spMain.Write(ToSend, 0, Convert.ToUInt16(frameLen));
+							}
+							semaforo = 1;
+						}
+						catch
+						{
+							Console.WriteLine("errore di lettura uscita di emergenza attuata si salvi chi può");
+							this.readSemaforo = false;
+							BlockSerial_CB();
+							return;
+						}
+						break;
+					case 1:
+						try
+						{
+							if (mainData.serial.ethernetMode)
+							{
+								if (Sok != null)
+								{
+									Sok.Receive(ToRec);
+									valRec = Modbus.SignedExtractDataEth(ToRec, expectedLen, 0, 0);
+									semaforo = 2;
+									cycle = 0;
+									errore = 0;
+								}
+							}
+							else if (spMain.BytesToRead >= expectedLen)
+							{
+								spMain.Read(ToRec, 0, (int)expectedLen);
+								spMain.DiscardInBuffer();
+								goodCRC = Modbus.IsCRCCorrect(ToRec, expectedLen);
+								if (goodCRC == false)
+								{
+									// Same as thSend: Retry rebuilds the frame of the same entry.
+									semaforo = 3;
+									errore += 1;
+									risultato = MessageBox.Show("Lettura in errore.", "Attenzione", MessageBoxButtons.RetryCancel);
+									if (risultato == DialogResult.Retry)
+										cycle = 0;
+									else
+									{
+										this.readSemaforo = false;
+										BlockSerial_CB();
+									}
+									break;
+								}
+								valRec = Modbus.SignedExtractData(ToRec, expectedLen, 0, 0);
+								semaforo = 2;
+								cycle = 0;
+								errore = 0;
+							}
+						}
+						catch
+						{
+							Console.WriteLine("errore di lettura uscita di emergenza attuata si salvi chi può");
+							this.readSemaforo = false;
+							BlockSerial_CB();
+							return;
+						}
+						Thread.Sleep(5);
+						cycle += 1;
+						if (cycle == 400)
+						{
+							risultato = MessageBox.Show("Lettura in errore.", "Attenzione", MessageBoxButtons.RetryCancel);
+							if (risultato == DialogResult.Retry)
+							{
+								errore += 1;
+								semaforo = 3;
+								cycle = 0;
+							}
+							else
+							{
+								this.readSemaforo = false;
+								BlockSerial_CB();
+							}
+						}
+						if (errore == 3)
+						{
+							MessageBox.Show("Lettura fallita, controllare la connessione.", "Attenzione!");
+							this.readSemaforo = false;
+							BlockSerial_CB();
+						}
+						break;
+					case 2:
+						tabelle[CBindex][index].valoreLettura = (Int16)valRec;
+						index++;
+						UpdateProgressBar_CB();
+						if (index == tabelle[CBindex].Length)
+						{
+							CBindex++;
+							index=0;
+							if (CBindex == tabelle.Length)
+								this.readSemaforo=false;
+						}
+						Thread.Sleep(5);
+						semaforo = 3;
+						break;
+				}
+			}
+			UpdateVideo_CB();
+			Console.WriteLine("Fine lettura");
+		}
+
+		private UInt16 transazione = 0;
+
+		/// <summary>
+		/// Wraps an RTU frame of frameLen bytes as a Modbus TCP request: transaction id, protocol 0
+		/// and the length of the frame without its CRC, then the frame without its two CRC bytes,
+		/// frameLen+4 bytes in all.
+		/// </summary>
+		private byte[] TCPFormat(byte[] frame, UInt32 frameLen)
+		{
+			byte[] tcp = new byte[frameLen + 4];
+			transazione++;
+			tcp[0] = (byte)(transazione >> 8);
+			tcp[1] = (byte)(transazione & 0xFF);
+			tcp[4] = (byte)((frameLen - 2) >> 8);
+			tcp[5] = (byte)((frameLen - 2) & 0xFF);
+			Array.Copy(frame, 0, tcp, 6, frameLen - 2);
+			return tcp;
+		}
 	}//fine classe
 }//fine namespace
