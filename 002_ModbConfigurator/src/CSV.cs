@@ -114,6 +114,7 @@ namespace ModbConfigurator
 
                 if (regs.ContainsKey(reg.mAddress))
                 {
+                    regsArray[regsArray.IndexOf(regs[reg.mAddress])] = reg;
                     regs[reg.mAddress] = reg;
                 }
                 else

@@ -67,7 +67,7 @@ namespace ModbConfigurator
         }
 
         //---------------------------------------------------------------------------
-        public static void CreateWriteHoldRegsMessage(byte devAddr, bool useFnc16, ushort startAddr, byte[] newValue, ushort numWords, ref byte[] buffer, ref uint bufferLen, ref uint expLen)
+        public static void CreateWriteHoldRegsMessage(byte devAddr, bool useFnc16, ushort startAddr, byte[] newValue, uint numWords, ref byte[] buffer, ref uint bufferLen, ref uint expLen)
         {
             buffer[0] = devAddr;
 
@@ -111,7 +111,7 @@ namespace ModbConfigurator
         }
 
         //---------------------------------------------------------------------------
-        public static UInt16 ExtractData(byte[] buffer, uint bufferLen, uint idx)
+        public static uint ExtractData(byte[] buffer, uint bufferLen, uint idx)
         {
             UInt16 res = 0;
 

@@ -817,7 +817,7 @@ namespace ModbConfigurator {
             if (mCommThread.IsAlive)
                 mCommThread.Abort();
 
-            while ((mCommThread.ThreadState != ThreadState.Stopped) && (mCommThread.ThreadState != ThreadState.Aborted)) {
+            while ((mCommThread.ThreadState & (ThreadState.Stopped | ThreadState.Aborted)) == 0) {
                 Thread.Sleep(10);
             }
 
