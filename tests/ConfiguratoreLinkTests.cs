@@ -118,10 +118,11 @@ public class ConfiguratoreLinkTests : TaldeniaTest
             ConnectTcp();
             Ui.Enter(C<TextBox>("tbModbusAdd"), "5");
             Ui.Enter(C<TextBox>("txtTaratmaxOutDac8"), "1234");   // after the address: not sent
-            bool message = false;
-            Ui.WhenShown("MessageBoxForm", f => { message = true; f.BeginInvoke((MethodInvoker)f.Close); });
+            string message = null;
+            Ui.AnswerMessage("OK", t => message = t);
             C<Button>("cmdWrite").PerformClick();
-            Assert.True(Ui.WaitFor(() => message && !Ui.Get<bool>(form, "writeSemaforo")));
+            Assert.True(Ui.WaitFor(() => message != null && !Ui.Get<bool>(form, "writeSemaforo")));
+            Assert.Contains("Nuovo indirizzo: 5", message);
             Ui.Pump(200);
             Assert.False(C<GroupBox>("gbMain").Enabled);
             Assert.Equal(0xAA05, Board.Read(Port, 0x03, 1)[0]);

@@ -17,6 +17,7 @@ public abstract class ModbTest : IDisposable
     {
         Directory.CreateDirectory(dir);
         Environment.SetEnvironmentVariable("ALLUSERSPROFILE", dir);
+        Logger.mEnable = false;   // as in a new process
     }
 
     protected void Start()

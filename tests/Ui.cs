@@ -72,6 +72,18 @@ static class Ui
         t.Start();
     }
 
+    /// <summary>Answers the next message box with the named button (or closes it), on the thread
+    /// that shows it; seen gets its text.</summary>
+    public static void AnswerMessage(string button, Action<string> seen = null)
+    {
+        WhenShown("MessageBoxForm", m =>
+        {
+            if (seen != null) seen(Get<string>(m, "msgbox_text"));
+            Button b = m.Controls.OfType<Button>().FirstOrDefault(x => x.Text == button);
+            m.BeginInvoke((MethodInvoker)(() => { if (b != null) b.PerformClick(); else m.Close(); }));
+        });
+    }
+
     /// <summary>A key typed into a control, through its KeyDown and KeyPress events.</summary>
     public static void Key(Control c, Keys key, char ch)
     {

@@ -461,7 +461,7 @@ namespace ModbConfigurator {
 
             while (endRead > DateTime.Now) {
                 nrOfBytes = serModb.BytesToRead;
-                serModb.Read(receivedBuff, idx, nrOfBytes);
+                if (nrOfBytes > 0) serModb.Read(receivedBuff, idx, nrOfBytes);
                 idx += nrOfBytes;
 
                 if (idx >= expLen) {
