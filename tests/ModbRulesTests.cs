@@ -58,11 +58,11 @@ public class ModbRulesTests : ModbTest
         Analyze(exception, 5, 1, 4, false);
         byte[] badCrc = { 1, 3, 2, 0, 7, 0, 0 };
         Analyze(badCrc, 7, 1, 4, false);
-        BindingListCheck("Eccezione Modbus", "CRC KO");
+        AlarmsAre("Eccezione Modbus", "CRC KO");
         Assert.Equal("2", C<Label>("lblErrorCounter").Text);
     }
 
-    void BindingListCheck(params string[] messages)
+    void AlarmsAre(params string[] messages)
     {
         AlarmsList alarms = Ui.Get<AlarmsList>(form, "mAlarmsWindow");
         Assert.Equal(messages.Length, alarms.Alarms.Count);

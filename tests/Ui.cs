@@ -21,19 +21,9 @@ static class Ui
         return (T)o.GetType().GetField(name, All).GetValue(o);
     }
 
-    public static void Set(object o, string name, object value)
-    {
-        o.GetType().GetField(name, All).SetValue(o, value);
-    }
-
     public static object Call(object o, string name, params object[] args)
     {
         return o.GetType().GetMethod(name, All).Invoke(o, args);
-    }
-
-    public static object Call(Type t, string name, params object[] args)
-    {
-        return t.GetMethod(name, All).Invoke(null, args);
     }
 
     /// <summary>Pumps messages until cond holds; false after ms milliseconds.</summary>
