@@ -37,6 +37,17 @@ public class ConfiguratoreLinkTests : TaldeniaTest
     [Fact]
     public void ConnectOverTcp_ReadsEveryEntryIntoTheBoxes()
     {
+        // No board: the failed connection leaves the data disabled.
+        Ui.WriteFile("Settings.ini", "[ETHERNET]\nMODEON=True\nADDRESS=127.0.0.1\n");
+        Start();
+        string message = null;
+        Ui.AnswerMessage("OK", t => message = t);
+        C<Button>("cmdConnetti").PerformClick();
+        Assert.Contains("Connessione fallita", message);
+        Assert.False(C<GroupBox>("gbMain").Enabled);
+        Assert.True(C<Button>("cmdConnetti").Enabled);
+        Close();
+
         using (Board.Tcp(Port, Presets))
         {
             ConnectTcp();
@@ -56,7 +67,7 @@ public class ConfiguratoreLinkTests : TaldeniaTest
             Assert.Equal("µA", Text("txtTipoDac1"));
             Assert.Equal("mV", Text("txtTipoDac2"));
             Assert.Equal("12,5000", Text("txtKv"));
-            Assert.Equal("3,250", Text("txtKi"));
+            Assert.Equal("3,0250", Text("txtKi"));
             Assert.Equal("Aron", Text("cbInsezione"));
             Assert.Equal("1", Text("tbModbusAdd"));
             Assert.Equal("19200", Text("cbBaudrate1"));
@@ -88,8 +99,13 @@ public class ConfiguratoreLinkTests : TaldeniaTest
             Assert.Equal(Color.Black, C<TextBox>("txtKv").ForeColor);
             Assert.DoesNotContain(Data.Kv, k => k.changed);
 
-            // Leggi shows what the board now holds.
+            // Leggi shows what the board now holds and drops the edit still pending, which the
+            // next Scrivi does not send.
+            Ui.Enter(C<TextBox>("txtTaratmaxOutDac1"), "2500");
             C<Button>("cmdRead").PerformClick();
+            WaitIdle();
+            Assert.Equal("3000", Text("txtTaratmaxOutDac1"));
+            C<Button>("cmdWrite").PerformClick();
             WaitIdle();
             Assert.Equal("7,2500", Text("txtKv"));
             Assert.Equal("700000", Text("txtValMaxDac2"));

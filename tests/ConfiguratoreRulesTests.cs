@@ -49,12 +49,18 @@ public class ConfiguratoreRulesTests : TaldeniaTest
         TextBox kv = C<TextBox>("txtKv");
         Ui.Enter(kv, "60000,12345");
         Assert.Equal("50000,9999", kv.Text);
+        // Signs are dropped; the decimal part has four digits, leading zeros included.
         Ui.Enter(kv, "-3");
-        Assert.Equal("0,0", kv.Text);
+        Assert.Equal("3,0000", kv.Text);
         Ui.Enter(kv, "2,05");
-        Assert.Equal("2,5000", kv.Text);
+        Assert.Equal("2,0500", kv.Text);
         Assert.Equal(2, Data.Kv[0].valAttuale);
+        Assert.Equal(500, Data.Kv[1].valAttuale);
         Assert.True(Data.Kv[1].changed);
+        TextBox ki = C<TextBox>("txtKi");
+        Ui.Enter(ki, "-1,005");
+        Assert.Equal("1,0050", ki.Text);
+        Assert.Equal(50, Data.Ki[1].valAttuale);
         // No integer part: the edit is dropped.
         Ui.Enter(kv, ",5");
         Assert.Equal(",5", kv.Text);
@@ -101,5 +107,20 @@ public class ConfiguratoreRulesTests : TaldeniaTest
         Assert.Equal(-2, Modbus.SignedExtractDataEth(tcpReply, 13, 0, 0));
         byte[] tcpEcho = { 0, 1, 0, 0, 0, 6, 1, 6, 0, 3, 0xAA, 5 };
         Assert.Equal(unchecked((short)0xAA05), Modbus.SignedExtractDataEth(tcpEcho, 12, 0, 0));
+
+        // Two registers as one value whose sign bit sits where the type says: 24, 20, 16, 12 or
+        // 8 bits wide for types 2 to 6.
+        byte[] len2 = { 1, 3, 4, 0, 0xFF, 0xFF, 0xFE };
+        Assert.Equal(-2, Modbus.SignedExtractDataLen2(len2, 9, 0, 2));
+        len2 = new byte[] { 1, 3, 4, 0, 0x0F, 0xFF, 0xFE };
+        Assert.Equal(-2, Modbus.SignedExtractDataLen2(len2, 9, 0, 3));
+        len2 = new byte[] { 1, 3, 4, 0, 0, 0xFF, 0xFE };
+        Assert.Equal(-2, Modbus.SignedExtractDataLen2(len2, 9, 0, 4));
+        len2 = new byte[] { 1, 3, 4, 0, 0, 0x0F, 0xFE };
+        Assert.Equal(-2, Modbus.SignedExtractDataLen2(len2, 9, 0, 5));
+        len2 = new byte[] { 1, 3, 4, 0, 0, 0, 0xFE };
+        Assert.Equal(-2, Modbus.SignedExtractDataLen2(len2, 9, 0, 6));
+        len2 = new byte[] { 0x88, 3, 4, 0, 0, 0, 0x7F };
+        Assert.Equal(127, Modbus.SignedExtractDataLen2(len2, 9, 0, 6));
     }
 }

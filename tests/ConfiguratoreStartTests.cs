@@ -19,9 +19,12 @@ public class ConfiguratoreStartTests : TaldeniaTest
         Assert.Equal("Leggi tutto", C<Button>("cmdRead").Text);
         Assert.Equal("Scrivi", C<Button>("cmdWrite").Text);
         var ingressi = C<ComboBox>("cbIngressiDac8").Items.Cast<string>().ToList();
-        Assert.Equal(37, ingressi.Count);
+        Assert.Equal(29, ingressi.Count);
         Assert.Equal("Reset uscita DAC", ingressi[0]);
         Assert.Contains("Potenza trifase attiva", ingressi);
+        // The serial-line texts are not DAC inputs.
+        Assert.DoesNotContain("9600", ingressi);
+        Assert.DoesNotContain("Even", ingressi);
         Assert.Equal(new[] { "Lineare", "Quadratica" }, C<ComboBox>("cbCurvaDAC1").Items.Cast<string>());
         Assert.Equal(new[] { "4 Fili", "Aron" }, C<ComboBox>("cbInsezione").Items.Cast<string>());
         Assert.Equal(7, Data.serial.mobbusAddress);
@@ -43,7 +46,7 @@ public class ConfiguratoreStartTests : TaldeniaTest
             Ui.Get<MaskedTextBox>(f, "mtbEth1").Text = "127";
             Ui.Get<MaskedTextBox>(f, "mtbEth2").Text = "0";
             Ui.Get<MaskedTextBox>(f, "mtbEth3").Text = "0";
-            Ui.Get<MaskedTextBox>(f, "mtbEth4").Text = "001";
+            Ui.Get<MaskedTextBox>(f, "mtbEth4").Text = "1";
             Ui.Get<Button>(f, "cmdOk").PerformClick();
         });
         C<Button>("cmdSettings").PerformClick();
@@ -58,12 +61,23 @@ public class ConfiguratoreStartTests : TaldeniaTest
         C<ToolStripMenuItem>("settingsToolStripMenuItem").PerformClick();
         Assert.Equal(9, Data.serial.mobbusAddress);
 
+        // An empty address or baud rate keeps the previous value.
+        Ui.WhenShown("frmSettings", f =>
+        {
+            Ui.Get<MaskedTextBox>(f, "mtbModbus").Text = "";
+            Ui.Get<ComboBox>(f, "cbBaudrate1").Text = "";
+            Ui.Get<Button>(f, "cmdOk").PerformClick();
+        });
+        C<Button>("cmdSettings").PerformClick();
+        Assert.Equal(9, Data.serial.mobbusAddress);
+        Assert.Equal(9600, Data.serial.BaudRate);
+
         Close();
         string ini = Ui.ReadFile("Settings.ini");
         Assert.Contains("MODBUS=9", ini);
         Assert.Contains("PARITY=Even", ini);
         Assert.Contains("MODEON=True", ini);
-        Assert.Contains("ADDRESS=127.0.0.001", ini);
+        Assert.Contains("ADDRESS=127.0.0.1" + System.Environment.NewLine, ini);
 
         Start();
         string shown = null;

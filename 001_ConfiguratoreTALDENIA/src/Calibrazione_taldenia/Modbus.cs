@@ -283,7 +283,7 @@ namespace Calibrazione_taldenia
                     break;
 
                 case 2:
-                    if ((buffer[startByte - 1] & 0x80) != 0)
+                    if ((buffer[startByte + 1] & 0x80) != 0)
                     {
 
                         value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3] ^ 0xFF000000);
@@ -296,7 +296,7 @@ namespace Calibrazione_taldenia
                     break;
 
                 case 3:
-                    if ((buffer[startByte - 1] & 0x08) != 0)
+                    if ((buffer[startByte + 1] & 0x08) != 0)
                     {
                         value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3] ^ 0xFFF00000);
                     }
@@ -308,7 +308,7 @@ namespace Calibrazione_taldenia
                     break;
 
                 case 4:
-                    if ((buffer[startByte - 2] & 0x80) != 0)
+                    if ((buffer[startByte + 2] & 0x80) != 0)
                     {
 
                         value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3] ^ 0xFFFF0000);
@@ -321,7 +321,7 @@ namespace Calibrazione_taldenia
                     break;
 
                  case 5:
-                    if ((buffer[startByte - 2] & 0x08) != 0)
+                    if ((buffer[startByte + 2] & 0x08) != 0)
                     {
                         value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3] ^ 0xFFFFF000);
                     }
@@ -332,7 +332,7 @@ namespace Calibrazione_taldenia
                     break;
 
                  case 6:
-                     if ((buffer[startByte - 3] & 0x88) != 0)
+                     if ((buffer[startByte + 3] & 0x80) != 0)
                      {
 
                          value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3] ^ 0xFFFFFF00);

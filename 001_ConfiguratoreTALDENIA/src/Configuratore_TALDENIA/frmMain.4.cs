@@ -248,14 +248,15 @@ namespace Configuratore_TALDENIA
 			}
 			try
 			{
-				// The Kv and Ki registers are shown as two 16-bit words separated by a comma.
+				// The Kv and Ki registers are shown as two 16-bit words separated by a comma, the
+				// second as four decimal digits.
 				ushort valKv1 = (ushort)mainData.Kv[0].valoreLettura;
 				ushort valKv2 = (ushort)mainData.Kv[1].valoreLettura;
 				ushort valKi1 = (ushort)mainData.Ki[0].valoreLettura;
 				ushort valKi2 = (ushort)mainData.Ki[1].valoreLettura;
-				txtKv.Text = valKv1 + "," + valKv2;
+				txtKv.Text = valKv1 + "," + valKv2.ToString("0000");
 				txtKv.ForeColor = Color.Black;
-				txtKi.Text = valKi1 + "," + valKi2;
+				txtKi.Text = valKi1 + "," + valKi2.ToString("0000");
 				txtKi.ForeColor = Color.Black;
 			}
 			catch
@@ -737,8 +738,10 @@ namespace Configuratore_TALDENIA
 				}
 				catch
 				{
+					if (Sok != null) Sok.Close();
 					Sok = null;
 					MessageBox.Show("Connessione fallita, controllare l'indirizzo immesso o la connessione", "Connessione fallita", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return;
 				}
 				
 				gbMain.Enabled = true;

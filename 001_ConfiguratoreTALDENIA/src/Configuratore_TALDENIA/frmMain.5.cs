@@ -682,11 +682,11 @@ namespace Configuratore_TALDENIA
 						tb.Text = ixVal.ToString();
 						break;
 					case "txtKv":
-						tb.Text.Replace("+", "");
-						tb.Text.Replace("-", "");
+						tb.Text = tb.Text.Replace("+", "");
+						tb.Text = tb.Text.Replace("-", "");
 						// The comma is the only decimal separator recognised. Text after a second
-						// comma is ignored. The plus and minus signs are still in the text, so a
-						// leading "-" reaches the parse below.
+						// comma is ignored. The plus and minus signs are stripped first, so "-3"
+						// is read as 3.
 						p = tb.Text.Split(',');
 						try
 						{
@@ -699,14 +699,15 @@ namespace Configuratore_TALDENIA
 						// PER LA PARTE DECIMALE
 						try
 						{
-							// Leading zeros are lost here, so "05" and "5" both become 5 before
-							// scaling. A missing decimal part (no comma) or one that is not a
-							// number becomes 0 instead of cancelling the edit.
+							// Leading zeros are lost here, so "05" and "5" both become 5; the
+							// scaling below counts the digits typed. A missing decimal part (no
+							// comma) or one that is not a number becomes 0 instead of cancelling
+							// the edit.
 							c = Convert.ToInt32(p[1]);
 						} catch {
 							c = 0;
 						}
-						// The integer part is limited to 0..50000, so a negative entry becomes 0.
+						// The integer part is limited to 0..50000.
 						if (ixVal > 50000)
 						{
 							ixVal = 50000;
@@ -723,15 +724,16 @@ namespace Configuratore_TALDENIA
 						{
 							c = 0;
 						}
-						// The decimal part is multiplied by DAC_1 up to three times, stopping once
-						// it reaches 1000. A value of 0 stays 0.
-						if (c < 1000)
+						// The decimal part holds four digits: it is multiplied by DAC_1 once for
+						// each digit fewer than four, so "5" gives 5000 and "05" gives 500. A
+						// value of 0 stays 0.
+						if (p.Length > 1 && p[1].Length < 4)
 						{
 							c = c * DAC_1;
-							if (c < 1000)
+							if (p[1].Length < 3)
 							{
 								c = c * DAC_1;
-								if (c < 1000)
+								if (p[1].Length < 2)
 								{
 									c = c * DAC_1;
 								}
@@ -749,12 +751,12 @@ namespace Configuratore_TALDENIA
 						// as -15536 and shown again as 50000.
 						x = (UInt16)mainData.Kv[0].valAttuale;
 						y = (UInt16)mainData.Kv[1].valAttuale;
-						tb.Text = x.ToString() + "," + y.ToString();
+						tb.Text = x.ToString() + "," + y.ToString("0000");
 						break;
 					// Same parsing, limits and scaling as txtKv, applied to the Ki pair.
 					case "txtKi":
-						tb.Text.Replace("+", "");
-						tb.Text.Replace("-", "");
+						tb.Text = tb.Text.Replace("+", "");
+						tb.Text = tb.Text.Replace("-", "");
 						p1 = tb.Text.Split(',');
 						try
 						{
@@ -785,13 +787,13 @@ namespace Configuratore_TALDENIA
 						{
 							c = 0;
 						}
-						if (c < 1000)
+						if (p1.Length > 1 && p1[1].Length < 4)
 						{
 							c = c * DAC_1;
-							if (c < 1000)
+							if (p1[1].Length < 3)
 							{
 								c = c * DAC_1;
-								if (c < 1000)
+								if (p1[1].Length < 2)
 								{
 									c = c * DAC_1;
 								}
@@ -803,7 +805,7 @@ namespace Configuratore_TALDENIA
 						mainData.Ki[1].changed = true;
 						x1 = (UInt16)mainData.Ki[0].valAttuale;
 						y1 = (UInt16)mainData.Ki[1].valAttuale;
-						tb.Text = x1.ToString() + "," + y1.ToString();
+						tb.Text = x1.ToString() + "," + y1.ToString("0000");
 						break;
 					case "tbMatricola":
 						// When serial writing is not enabled, Enter does nothing: no register is

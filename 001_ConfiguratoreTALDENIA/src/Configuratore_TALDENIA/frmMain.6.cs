@@ -712,8 +712,8 @@ namespace Configuratore_TALDENIA
                     }
                     return;
                 }
-                // Kv is held in two items and shown as the first, a comma, then the second. For
-                // example, reads of 12 and 5 display "12,5". Only Kv[0].changed decides whether
+                // Kv is held in two items and shown as the first, a comma, then the second with
+                // four digits. For example, reads of 12 and 5 display "12,0005". Only Kv[0].changed decides whether
                 // both parts are restored.
                 if (name == "txtKv")
                 {
@@ -723,7 +723,7 @@ namespace Configuratore_TALDENIA
                         // The second part is zeroed as well, so a restored field leaves no pending
                         // value in either half.
                         this.mainData.Kv[1].valAttuale = 0;
-                        local.Text = this.mainData.Kv[0].valoreLettura.ToString() + "," + this.mainData.Kv[1].valoreLettura.ToString();
+                        local.Text = this.mainData.Kv[0].valoreLettura.ToString() + "," + this.mainData.Kv[1].valoreLettura.ToString("0000");
                     }
                     return;
                 }
@@ -734,7 +734,7 @@ namespace Configuratore_TALDENIA
                     {
                         this.mainData.Ki[0].valAttuale = 0;
                         this.mainData.Ki[1].valAttuale = 0;
-                        local.Text = this.mainData.Ki[0].valoreLettura.ToString() + "," + this.mainData.Ki[1].valoreLettura.ToString();
+                        local.Text = this.mainData.Ki[0].valoreLettura.ToString() + "," + this.mainData.Ki[1].valoreLettura.ToString("0000");
                     }
                     return;
                 }

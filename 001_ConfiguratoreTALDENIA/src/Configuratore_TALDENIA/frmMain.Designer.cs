@@ -326,7 +326,7 @@ namespace Configuratore_TALDENIA
             label15.Text = s;
             s = iniLanguage.GetIniValue(k, "label 6", "(mV/µA)");
             label14.Text = s;
-            s = iniLanguage.GetIniValue(k, "label 7", "F.S. min out");
+            s = iniLanguage.GetIniValue(k, "label 7", "F.S. max out");
             label17.Text = s;
             s = iniLanguage.GetIniValue(k, "label 8", "(mV/µA)");
             label16.Text = s;
@@ -465,8 +465,11 @@ namespace Configuratore_TALDENIA
             cbIngressiDac7.Items.Clear();
             cbIngressiDac8.Items.Clear();
 
-            foreach (string o in descrizioni)
+            // Only the measurement sources below position 70 are DAC inputs; the texts from 70 on
+            // are the baud rates, stop bits and parities of the serial-line combos.
+            for (int i = 0; i < 70; i++)
             {
+                string o = descrizioni[i];
                 if (o != null)
                 {
                     cbIngressiDac1.Items.Add(o);

@@ -457,10 +457,18 @@ namespace Configuratore_TALDENIA
                         }
                         else
                         {
+							try{
                             // Clears stale bytes so the reply read next belongs to this request.
                             spMain.DiscardInBuffer();
                             spMain.Write(ToSend, 0, Convert.ToUInt16(frameLen));
                             semaforo = 1;
+							}
+							catch{
+								 Console.WriteLine("errore di lettura uscita di emergenza attuata si salvi chi può");
+                                this.writeSemaforo = false;
+                                BlockSerial_CB();
+                                return;
+								}
                         }
                         break;
 					case 1:
@@ -494,9 +502,10 @@ namespace Configuratore_TALDENIA
                         {
                             // Nothing is read until the whole expected reply is buffered; each
                             // pass that finds less waits 5 ms and counts a cycle.
-                            if (spMain.BytesToRead >= expectedLen)
+                            // BytesToRead throws too once the port is gone.
+                            try
                             {
-                                try
+                                if (spMain.BytesToRead >= expectedLen)
                                 {
                                 spMain.Read(ToRec, 0, (int)expectedLen);
                                 spMain.DiscardInBuffer();
@@ -528,12 +537,12 @@ namespace Configuratore_TALDENIA
                                 cycle = 0;
                                 errore = 0;
                                 }
-                                catch{
+                            }
+                            catch{
                                  Console.WriteLine("errore di lettura uscita di emergenza attuata si salvi chi può");
                                 this.writeSemaforo = false;
                                 BlockSerial_CB();
                                 return;
-                                }
                             }
                         }
 						Thread.Sleep(5);
@@ -935,6 +944,9 @@ namespace Configuratore_TALDENIA
 						}
 						break;
 					case 2:
+						// As in thSend, the value read replaces any pending edit of the entry.
+						tabelle[CBindex][index].valAttuale = 0;
+						tabelle[CBindex][index].changed = false;
 						tabelle[CBindex][index].valoreLettura = (Int16)valRec;
 						index++;
 						UpdateProgressBar_CB();

@@ -248,7 +248,7 @@ namespace Configuratore_TALDENIA
             this.mtbEth4.Size = new System.Drawing.Size(41, 20);
             this.mtbEth4.TabIndex = 48;
             this.mtbEth4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.mtbEth4.TextMaskFormat = System.Windows.Forms.MaskFormat.IncludePromptAndLiterals;
+            this.mtbEth4.TextMaskFormat = System.Windows.Forms.MaskFormat.IncludeLiterals;
             // 
             // label3
             // 

@@ -113,9 +113,13 @@ namespace Configuratore_TALDENIA
         private void cmdOk_Click(object sender, EventArgs e)
         {
             //Prendi il contenuto delle combo e salva le future impostazioni.
-            serial.mobbusAddress = Convert.ToByte(mtbModbus.Text);
+            // An address or baud rate that is empty or not a number in range leaves the previous
+            // value in place, as the switches below do with unknown text.
+            byte indirizzo;
+            if (byte.TryParse(mtbModbus.Text, out indirizzo)) serial.mobbusAddress = indirizzo;
             serial.PortName = cbPort1.Text;
-            serial.BaudRate = Convert.ToInt32(cbBaudrate1.Text.ToString());
+            int baudRate;
+            if (int.TryParse(cbBaudrate1.Text, out baudRate)) serial.BaudRate = baudRate;
             // Text that matches no case leaves the previous Handshake value in place; the same
             // holds for the stop bits and parity switches.
             switch (cbFlow1.Text)
@@ -223,7 +227,8 @@ namespace Configuratore_TALDENIA
                 {
                     serial.address += mtbEth4.Text;
                 }
-                // Blank mask positions turn into zeros, so "1  " becomes "100"; the value is not
+                // Text leaves out the unfilled positions after the last digit; blank positions
+                // before a digit turn into zeros, so "  1" becomes "001". The value is not
                 // range-checked against 255.
                 serial.address = serial.address.Replace(' ', '0');
             }
