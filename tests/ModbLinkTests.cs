@@ -143,7 +143,14 @@ public class ModbLinkTests : ModbTest
             Assert.Equal("Inserire un valore tra -32767 e 32767", message);
             Ui.Pump(500);
 
-            C<ToolStripMenuItem>("mnuCommClose").PerformClick();
+            // The error counter with continuous reading off: it closes the link and leaves
+            // continuous reading off.
+            Ui.AnswerMessage("Yes");
+            Ui.WhenShown("AlarmsList", a => a.Close());
+            Ui.Call(C<Label>("lblErrorCounter"), "OnClick", EventArgs.Empty);
+            Assert.False(C<ToolStripMenuItem>("mnuEnableAsyncRead").Checked);
+            Assert.True(C<ToolStripMenuItem>("mnuFile").Enabled);
+            Assert.True(C<ToolStripMenuItem>("mnuCommOpen").Enabled);
             Assert.Equal(new ushort[] { 0xFFFE, 0xFED4, 0xFFFF, 0xFF00 }, Board.Read(Port, 0x10, 4));
             Assert.Equal(new ushort[] { 0x0000, 0x4010 }, Board.Read(Port, 0x20, 2));
         }
@@ -152,7 +159,7 @@ public class ModbLinkTests : ModbTest
     [Fact]
     public void OverRtu_ContinuousReadingUpdatesTickedRows_TimeoutsGoToTheErrorList()
     {
-        using (Board.Rtu(Presets))
+        using (Board board = Board.Rtu(Presets))
         {
             Start();
             LoadCsv(Csv);
@@ -189,6 +196,18 @@ public class ModbLinkTests : ModbTest
             Assert.True(rows >= 2);
             Assert.Contains("Nessuna risposta ricevuta", first);
             Assert.False(Ui.Get<SerialPort>(form, "serModb").IsOpen);
+
+            // The serial line drops: Aggiorna reports it and closes the port, the program goes on.
+            Ui.WhenShown("frmPortConfig", f => Ui.Get<Button>(f, "btnOK").PerformClick());
+            C<ToolStripMenuItem>("mnuCommOpenRTU").PerformClick();
+            Assert.True(Ui.Get<SerialPort>(form, "serModb").IsOpen);
+            board.Dispose();
+            string message = null;
+            Ui.AnswerMessage("OK", t => message = t);
+            C<Button>("btnStart").PerformClick();
+            Assert.True(Ui.WaitFor(() => message != null && !Ui.Get<SerialPort>(form, "serModb").IsOpen));
+            Assert.True(Ui.Get<System.Threading.Thread>(form, "mCommThread").IsAlive);
+            Assert.True(C<ToolStripMenuItem>("mnuCommOpen").Enabled);
         }
     }
 }

@@ -116,10 +116,22 @@ public class ModbRulesTests : ModbTest
             Assert.Equal(9, buff[4]);
             Assert.True(Modbus.IsCRCCorrect(buff, 7));
 
-            // The next request carries the next sequence number; no reply is a timeout.
+            // The next request carries the next sequence number; its reply may come in pieces.
             Assert.True(c.SendMessage(frame, 8, ref err));
             device.Receive(got);
             Assert.Equal(1, got[1]);
+            new Thread(() =>
+            {
+                device.Send(new byte[] { 0, 1, 0, 0, 0, 5, 1, 3 });
+                Thread.Sleep(300);
+                device.Send(new byte[] { 2, 0, 8 });
+            }).Start();
+            Assert.Equal(7, c.ReadMessage(buff, 0, 2000, ref err));
+            Assert.Equal(8, buff[4]);
+
+            // No reply is a timeout.
+            Assert.True(c.SendMessage(frame, 8, ref err));
+            device.Receive(got);
             Assert.Equal(-2, c.ReadMessage(buff, 0, 300, ref err));
         }
         c.Close();

@@ -99,6 +99,7 @@ namespace ModbConfigurator
 
                 if (! _Client.Connected)
                 {
+                    _Client.Close();
                     if (!Open(ref retEx))
                     {
                         return false;
@@ -150,7 +151,8 @@ namespace ModbConfigurator
                         continue;
                     }
 
-                    recvBytes = _Client.Client.Receive(readBuff);
+                    // I pezzi della risposta si accodano a quelli gia' ricevuti
+                    recvBytes = _Client.Client.Receive(readBuff, tot, readBuff.Length - tot, SocketFlags.None);
                     tot += recvBytes;
 
                     // Attendo minimo di 6 bytes di header
@@ -163,7 +165,7 @@ namespace ModbConfigurator
                         // Controllo lunghezza pacchetto
                         UInt16 pktLen = (UInt16)((readBuff[4] << 8) + readBuff[5]);
 
-                        if (recvBytes < (pktLen + 6)) continue;
+                        if (tot < (pktLen + 6)) continue;
 
                         int lastTcpSeq = _TcpSeq;
                         if (lastTcpSeq == 0) lastTcpSeq = 1024; // valore vecchio

@@ -798,6 +798,7 @@ namespace ModbConfigurator {
             frmAbout f = new frmAbout();
 
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e) {
@@ -1011,7 +1012,7 @@ namespace ModbConfigurator {
                         mAlarmsWindow.Alarms.Add(new CAlarm(msg + "Errore ricezione: " + errMsg));
                     }
                     break;
-                case 2: // Storm di errori di trasmissione TCP
+                case 2: // Storm di errori di trasmissione TCP o porta seriale persa
                     MessageBox.Show(errMsg, "Errore TCP", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     lock (mCommLock) {
@@ -1239,7 +1240,8 @@ namespace ModbConfigurator {
                     mTCPConnection = false;
                 }
             }
-            catch (Exception){
+            catch (Exception ex){
+                MessageBox.Show(ex.Message, "Errore Apertura Porta Seriale", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -1252,7 +1254,8 @@ namespace ModbConfigurator {
 
             if (portOpen) {
                 if (MessageBox.Show("Questa operazione fermerà il monitor. Procedere?", "Attenzione", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-                    mnuEnableAsyncRead_Click(null, null);
+                    if (mnuEnableAsyncRead.Checked)
+                        mnuEnableAsyncRead_Click(null, null);
                     Thread.Sleep(READ_TIMEOUT);
 
                     mnuCommClose_Click(null, null);

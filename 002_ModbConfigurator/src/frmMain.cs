@@ -252,7 +252,7 @@ namespace ModbConfigurator {
                     AsyncReadEndList = true;
                 }
             }
-            return r;
+            return selReg;
         }
 
         private void ThreadFunction() {
@@ -516,8 +516,18 @@ namespace ModbConfigurator {
         /// <param name="len">Lunghezza del messaggio</param>
         /// <param name="expLen">Numero di byte attesi in risposta.</param>
         private void HandleMessage(byte[] buff, int len, int expLen, ModbRegister reg) {
-            if (!mTCPConnection)
-                HandleSerialMessage(buff, len, expLen, reg);
+            if (!mTCPConnection) {
+                try {
+                    HandleSerialMessage(buff, len, expLen, reg);
+                }
+                catch (ThreadAbortException) {
+                    return;
+                }
+                catch (Exception err) {
+                    // Porta seriale persa: come per il TCP si chiude la comunicazione
+                    HandleError(2, reg, err.Message);
+                }
+            }
             else
                 HandleTCPMessage(buff, len, expLen, reg);
         }
