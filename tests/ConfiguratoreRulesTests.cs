@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Calibrazione_taldenia;
@@ -47,6 +48,11 @@ public class ConfiguratoreRulesTests : TaldeniaTest
     {
         Start();
         TextBox kv = C<TextBox>("txtKv");
+        // Leaving the box unedited shows the read value again, as the read does.
+        Data.Kv[0].valoreLettura = unchecked((short)40000);
+        Data.Kv[1].valoreLettura = 5;
+        Ui.Call(form, "focusLeaveText", kv, EventArgs.Empty);
+        Assert.Equal("40000,0005", kv.Text);
         Ui.Enter(kv, "60000,12345");
         Assert.Equal("50000,9999", kv.Text);
         // Signs are dropped; the decimal part has four digits, leading zeros included.

@@ -723,7 +723,7 @@ namespace Configuratore_TALDENIA
                         // The second part is zeroed as well, so a restored field leaves no pending
                         // value in either half.
                         this.mainData.Kv[1].valAttuale = 0;
-                        local.Text = this.mainData.Kv[0].valoreLettura.ToString() + "," + this.mainData.Kv[1].valoreLettura.ToString("0000");
+                        local.Text = ((UInt16)this.mainData.Kv[0].valoreLettura).ToString() + "," + this.mainData.Kv[1].valoreLettura.ToString("0000");
                     }
                     return;
                 }
@@ -734,7 +734,7 @@ namespace Configuratore_TALDENIA
                     {
                         this.mainData.Ki[0].valAttuale = 0;
                         this.mainData.Ki[1].valAttuale = 0;
-                        local.Text = this.mainData.Ki[0].valoreLettura.ToString() + "," + this.mainData.Ki[1].valoreLettura.ToString("0000");
+                        local.Text = ((UInt16)this.mainData.Ki[0].valoreLettura).ToString() + "," + this.mainData.Ki[1].valoreLettura.ToString("0000");
                     }
                     return;
                 }
