@@ -713,8 +713,8 @@ namespace Configuratore_TALDENIA
                     return;
                 }
                 // Kv is held in two items and shown as the first, a comma, then the second with
-                // four digits. For example, reads of 12 and 5 display "12,0005". Only Kv[0].changed decides whether
-                // both parts are restored.
+                // four digits. For example, reads of 12 and 5 display "12,0005". Only
+                // Kv[0].changed decides whether both parts are restored.
                 if (name == "txtKv")
                 {
                     if (!this.mainData.Kv[0].changed)
