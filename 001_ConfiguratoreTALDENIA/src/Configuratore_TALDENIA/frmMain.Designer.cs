@@ -9,12 +9,14 @@ namespace Configuratore_TALDENIA
 {
     public partial class frmMain : global::System.Windows.Forms.Form
     {
+        // thSend's steps (CBindex), one for each table it writes.
         private const int DAC_1 = 10;
         private const int DAC_2 = 11;
         private const int DAC_3 = 12;
         private const int DAC_4 = 13;
         private const int DAC_5 = 14;
         private const int DAC_6 = 15;
+        private const int DAC_7 = 16;
         private const int DAC_8 = 17;
 
         private const int Kv = 18;
@@ -23,6 +25,7 @@ namespace Configuratore_TALDENIA
         private const int ModbusAddr = 21;
         private const int SerBaudrate = 22;
         private const int SerParity = 23;
+        private const int SerStop = 24;
         private const int Matricola = 26;
 
         private mainStruct mainData;
@@ -389,22 +392,22 @@ namespace Configuratore_TALDENIA
             descrizioni[7] = s;
 
             s = iniLanguage.GetIniValue(k, "descrizioni 10", "Corrente fase 1");
-            descrizioni[DAC_1] = s;
+            descrizioni[10] = s;
             s = iniLanguage.GetIniValue(k, "descrizioni 11", "Corrente fase 2");
-            descrizioni[DAC_2] = s;
+            descrizioni[11] = s;
             s = iniLanguage.GetIniValue(k, "descrizioni 12", "Corrente fase 3");
-            descrizioni[DAC_3] = s;
+            descrizioni[12] = s;
             s = iniLanguage.GetIniValue(k, "descrizioni 13", "Corrente trifase");
-            descrizioni[DAC_4] = s;
+            descrizioni[13] = s;
 
             s = iniLanguage.GetIniValue(k, "descrizioni 20", "Pa fase 1");
             descrizioni[20] = s;
             s = iniLanguage.GetIniValue(k, "descrizioni 21", "Pa fase 2");
-            descrizioni[ModbusAddr] = s;
+            descrizioni[21] = s;
             s = iniLanguage.GetIniValue(k, "descrizioni 22", "Pa fase 3");
-            descrizioni[SerBaudrate] = s;
+            descrizioni[22] = s;
             s = iniLanguage.GetIniValue(k, "descrizioni 23", "Potenza trifase attiva");
-            descrizioni[SerParity] = s;
+            descrizioni[23] = s;
 
             s = iniLanguage.GetIniValue(k, "descrizioni 30", "Pr fase 1");
             descrizioni[30] = s;

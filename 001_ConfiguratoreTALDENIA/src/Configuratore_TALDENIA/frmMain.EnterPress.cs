@@ -724,18 +724,18 @@ namespace Configuratore_TALDENIA
 						{
 							c = 0;
 						}
-						// The decimal part holds four digits: it is multiplied by DAC_1 once for
+						// The decimal part holds four digits: it is multiplied by ten once for
 						// each digit fewer than four, so "5" gives 5000 and "05" gives 500. A
 						// value of 0 stays 0.
 						if (p.Length > 1 && p[1].Length < 4)
 						{
-							c = c * DAC_1;
+							c = c * 10;
 							if (p[1].Length < 3)
 							{
-								c = c * DAC_1;
+								c = c * 10;
 								if (p[1].Length < 2)
 								{
-									c = c * DAC_1;
+									c = c * 10;
 								}
 							}
 						}
@@ -789,13 +789,13 @@ namespace Configuratore_TALDENIA
 						}
 						if (p1.Length > 1 && p1[1].Length < 4)
 						{
-							c = c * DAC_1;
+							c = c * 10;
 							if (p1[1].Length < 3)
 							{
-								c = c * DAC_1;
+								c = c * 10;
 								if (p1[1].Length < 2)
 								{
-									c = c * DAC_1;
+									c = c * 10;
 								}
 							}
 						}

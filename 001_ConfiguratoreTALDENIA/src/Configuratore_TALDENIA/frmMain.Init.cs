@@ -632,41 +632,41 @@ namespace Configuratore_TALDENIA
             mainData.Matricola[9].valoreLettura = 0;
             mainData.Matricola[9].changed = false;
             //==============================
-            mainData.Matricola[DAC_1].address = 0x17A;
-            mainData.Matricola[DAC_1].points = 2;
-            mainData.Matricola[DAC_1].valAttuale = 0;
-            mainData.Matricola[DAC_1].valoreLettura = 0;
-            mainData.Matricola[DAC_1].changed = false;
+            mainData.Matricola[10].address = 0x17A;
+            mainData.Matricola[10].points = 2;
+            mainData.Matricola[10].valAttuale = 0;
+            mainData.Matricola[10].valoreLettura = 0;
+            mainData.Matricola[10].changed = false;
             //==============================
-            mainData.Matricola[DAC_2].address = 0x17B;
-            mainData.Matricola[DAC_2].points = 2;
-            mainData.Matricola[DAC_2].valAttuale = 0;
-            mainData.Matricola[DAC_2].valoreLettura = 0;
-            mainData.Matricola[DAC_2].changed = false;
+            mainData.Matricola[11].address = 0x17B;
+            mainData.Matricola[11].points = 2;
+            mainData.Matricola[11].valAttuale = 0;
+            mainData.Matricola[11].valoreLettura = 0;
+            mainData.Matricola[11].changed = false;
             //==============================
-            mainData.Matricola[DAC_3].address = 0x17C;
-            mainData.Matricola[DAC_3].points = 2;
-            mainData.Matricola[DAC_3].valAttuale = 0;
-            mainData.Matricola[DAC_3].valoreLettura = 0;
-            mainData.Matricola[DAC_3].changed = false;
+            mainData.Matricola[12].address = 0x17C;
+            mainData.Matricola[12].points = 2;
+            mainData.Matricola[12].valAttuale = 0;
+            mainData.Matricola[12].valoreLettura = 0;
+            mainData.Matricola[12].changed = false;
             //==============================
-            mainData.Matricola[DAC_4].address = 0x17D;
-            mainData.Matricola[DAC_4].points = 2;
-            mainData.Matricola[DAC_4].valAttuale = 0;
-            mainData.Matricola[DAC_4].valoreLettura = 0;
-            mainData.Matricola[DAC_4].changed = false;
+            mainData.Matricola[13].address = 0x17D;
+            mainData.Matricola[13].points = 2;
+            mainData.Matricola[13].valAttuale = 0;
+            mainData.Matricola[13].valoreLettura = 0;
+            mainData.Matricola[13].changed = false;
             //==============================
-            mainData.Matricola[DAC_5].address = 0x17E;
-            mainData.Matricola[DAC_5].points = 2;
-            mainData.Matricola[DAC_5].valAttuale = 0;
-            mainData.Matricola[DAC_5].valoreLettura = 0;
-            mainData.Matricola[DAC_5].changed = false;
+            mainData.Matricola[14].address = 0x17E;
+            mainData.Matricola[14].points = 2;
+            mainData.Matricola[14].valAttuale = 0;
+            mainData.Matricola[14].valoreLettura = 0;
+            mainData.Matricola[14].changed = false;
             //==============================
-            mainData.Matricola[DAC_6].address = 0x17F;
-            mainData.Matricola[DAC_6].points = 2;
-            mainData.Matricola[DAC_6].valAttuale = 0;
-            mainData.Matricola[DAC_6].valoreLettura = 0;
-            mainData.Matricola[DAC_6].changed = false;
+            mainData.Matricola[15].address = 0x17F;
+            mainData.Matricola[15].points = 2;
+            mainData.Matricola[15].valAttuale = 0;
+            mainData.Matricola[15].valoreLettura = 0;
+            mainData.Matricola[15].changed = false;
             //==============================
             mainData.Matricola[16].address = 0x180;
             mainData.Matricola[16].points = 2;
@@ -674,23 +674,23 @@ namespace Configuratore_TALDENIA
             mainData.Matricola[16].valoreLettura = 0;
             mainData.Matricola[16].changed = false;
             //==============================
-            mainData.Matricola[DAC_8].address = 0x181;
-            mainData.Matricola[DAC_8].points = 2;
-            mainData.Matricola[DAC_8].valAttuale = 0;
-            mainData.Matricola[DAC_8].valoreLettura = 0;
-            mainData.Matricola[DAC_8].changed = false;
+            mainData.Matricola[17].address = 0x181;
+            mainData.Matricola[17].points = 2;
+            mainData.Matricola[17].valAttuale = 0;
+            mainData.Matricola[17].valoreLettura = 0;
+            mainData.Matricola[17].changed = false;
             //==============================
-            mainData.Matricola[Kv].address = 0x182;
-            mainData.Matricola[Kv].points = 2;
-            mainData.Matricola[Kv].valAttuale = 0;
-            mainData.Matricola[Kv].valoreLettura = 0;
-            mainData.Matricola[Kv].changed = false;
+            mainData.Matricola[18].address = 0x182;
+            mainData.Matricola[18].points = 2;
+            mainData.Matricola[18].valAttuale = 0;
+            mainData.Matricola[18].valoreLettura = 0;
+            mainData.Matricola[18].changed = false;
             //==============================
-            mainData.Matricola[Ki].address = 0x183;
-            mainData.Matricola[Ki].points = 2;
-            mainData.Matricola[Ki].valAttuale = 0;
-            mainData.Matricola[Ki].valoreLettura = 0;
-            mainData.Matricola[Ki].changed = false;
+            mainData.Matricola[19].address = 0x183;
+            mainData.Matricola[19].points = 2;
+            mainData.Matricola[19].valAttuale = 0;
+            mainData.Matricola[19].valoreLettura = 0;
+            mainData.Matricola[19].changed = false;
 
             #endregion
         }

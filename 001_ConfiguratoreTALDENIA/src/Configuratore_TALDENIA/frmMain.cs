@@ -56,7 +56,7 @@ namespace Configuratore_TALDENIA
 							break; //caso iniziale scrivo il registro di protezione
 						//prima parte
 						//caso0 dac1
-						case 10:
+						case DAC_1:
 							// Unchanged entries are skipped with no traffic; only the progress bar
 							// advances, so it still counts every entry.
 							if(this.mainData.Dac1[index].changed)
@@ -82,7 +82,7 @@ namespace Configuratore_TALDENIA
 								Thread.Sleep(5);
 							}							break;
 						//caso 1 dac2
-						case 11:
+						case DAC_2:
 							if(this.mainData.Dac2[index].changed)
 							{
 								value[0]=(byte)((this.mainData.Dac2[index].valAttuale>>8)&0x0ff);
@@ -103,7 +103,7 @@ namespace Configuratore_TALDENIA
 							}				
 							break;
 						//caso 2 dac3
-						case 12:
+						case DAC_3:
 							if(this.mainData.Dac3[index].changed)
 							{
 								value[0]=(byte)((this.mainData.Dac3[index].valAttuale>>8)&0x0ff);
@@ -124,7 +124,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 						//caso 3 dac4
-						case 13:
+						case DAC_4:
 							if(this.mainData.Dac4[index].changed)
 							{
 								value[0]=(byte)((this.mainData.Dac4[index].valAttuale>>8)&0x0ff);
@@ -145,7 +145,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 						//caso 4 dac5
-						case 14:
+						case DAC_5:
 							if(mainData.Dac5[index].changed)
 							{
 								value[0]=(byte)((mainData.Dac5[index].valAttuale>>8)&0x0ff);
@@ -166,7 +166,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 						//caso 5 dac6
-						case 15:
+						case DAC_6:
 							if(mainData.Dac6[index].changed)
 							{
 								value[0]=(byte)((mainData.Dac6[index].valAttuale>>8)&0x0ff);
@@ -187,7 +187,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 						//caso 6 dac7
-						case 16:
+						case DAC_7:
 							if(mainData.Dac7[index].changed)
 							{
 								value[0]=(byte)((mainData.Dac7[index].valAttuale>>8)&0x0ff);
@@ -208,7 +208,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 						//caso 7 dac8
-						case 17:
+						case DAC_8:
 							if(mainData.Dac8[index].changed)
 							{
 								value[0]=(byte)((mainData.Dac8[index].valAttuale>>8)&0x0ff);
@@ -229,7 +229,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 						//caso 8 kv
-						case 18:
+						case Kv:
 							if(mainData.Kv[index].changed)
 							{
 								value[0]=(byte)((mainData.Kv[index].valAttuale>>8)&0x0ff);
@@ -251,7 +251,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 						//caso 9 ki
-						case 19:
+						case Ki:
 							if(mainData.Ki[index].changed)
 							{
 								value[0]=(byte)((mainData.Ki[index].valAttuale>>8)&0x0ff);
@@ -272,7 +272,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 							//caso 10 slave address
-						case 21:
+						case ModbusAddr:
 							if(mainData.AddModbus[index].changed)
 							{
 								// The high byte is always 0xAA; the read-back subtracts 0xAA00 to
@@ -295,7 +295,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 							//caso 11 baudrate
-						case 22:
+						case SerBaudrate:
 							if(mainData.SerBaudrate[index].changed)
 							{
 								// Baudrate, parity and stop bit send only their low byte; the high
@@ -318,7 +318,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 							//caso 12 parity
-						case 23:
+						case SerParity:
 							if(mainData.SerParity[index].changed)
 							{
 								value[0]= (byte)(0x0);
@@ -339,7 +339,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 							//caso 13 stop bit
-						case 24:
+						case SerStop:
 							if(mainData.SerStop[index].changed)
 							{
 								value[0]= (byte)(0x0);
@@ -354,8 +354,8 @@ namespace Configuratore_TALDENIA
 								if (index == 1)
 								{
 									CBindex++;
-									// Stepping by two goes from 24 straight to 26, so no case 25
-									// is ever reached.
+									// Stepping by two goes from SerStop straight to Matricola, so no
+									// case 25 is ever reached.
 									CBindex++;
 									index=0;
 								}
@@ -363,7 +363,7 @@ namespace Configuratore_TALDENIA
 							}
 							break;
 							//caso 15 matricola scheda
-						case 26:
+						case Matricola:
 							// With MatricolaEnab false the 20 serial-number entries are walked for
 							// the progress bar but none is sent.
 							if(MatricolaEnab==true)
@@ -403,9 +403,9 @@ namespace Configuratore_TALDENIA
 								Thread.Sleep(5);
 							}
 							break;
-						// Reached from case 19 and followed by case 21, whatever its position in
+						// Reached from Ki and followed by ModbusAddr, whatever its position in
 						// the switch.
-						case 20: //inserzione
+						case Inserzione: //inserzione
 							if(mainData.Inserzione[index].changed)
 							{
 								//inserzione
@@ -596,7 +596,7 @@ namespace Configuratore_TALDENIA
 								index=0;
 								this.writeSemaforo=false;
 								break;
-                            case 10:
+                            case DAC_1:
                                 // valAttuale is cleared and changed reset once the board has
                                 // answered; valoreLettura holds the value it sent back, cast to
                                 // Int16.
@@ -607,13 +607,13 @@ namespace Configuratore_TALDENIA
 								UpdateProgressBar_CB();
 								if (index == 9)
 								{
-									// Goes to 11 directly; the other cases step with CBindex++ to
+									// Goes to DAC_2 directly; the other cases step with CBindex++ to
 									// the same result.
-									CBindex = 11;
+									CBindex = DAC_2;
 									index = 0;	
 								}
 								break;
-							case 11:
+							case DAC_2:
                                 this.mainData.Dac2[index].valAttuale = 0;
 								this.mainData.Dac2[index].changed = false;
 								this.mainData.Dac2[index].valoreLettura = (Int16)valRec;	
@@ -625,7 +625,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 12:
+							case DAC_3:
                                 this.mainData.Dac3[index].valAttuale = 0;
 								this.mainData.Dac3[index].changed = false;
 								this.mainData.Dac3[index].valoreLettura = (Int16)valRec;	
@@ -637,7 +637,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 13:
+							case DAC_4:
                                 this.mainData.Dac4[index].valAttuale = 0;
 								this.mainData.Dac4[index].changed = false;
 								this.mainData.Dac4[index].valoreLettura = (Int16)valRec;	
@@ -649,7 +649,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 14:
+							case DAC_5:
                                 this.mainData.Dac5[index].valAttuale = 0;
 								this.mainData.Dac5[index].changed = false;
 								this.mainData.Dac5[index].valoreLettura = (Int16)valRec;	
@@ -661,7 +661,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 15:
+							case DAC_6:
                                 this.mainData.Dac6[index].valAttuale = 0;
 								this.mainData.Dac6[index].changed = false;
 								this.mainData.Dac6[index].valoreLettura = (Int16)valRec;	
@@ -673,7 +673,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 16:
+							case DAC_7:
                                 this.mainData.Dac7[index].valAttuale = 0;
 								this.mainData.Dac7[index].changed = false;
 								this.mainData.Dac7[index].valoreLettura = (Int16)valRec;	
@@ -685,7 +685,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 17:
+							case DAC_8:
                                 this.mainData.Dac8[index].valAttuale = 0;
 								this.mainData.Dac8[index].changed = false;
 								this.mainData.Dac8[index].valoreLettura = (Int16)valRec;	
@@ -697,7 +697,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 18:
+							case Kv:
                                 this.mainData.Kv[index].valAttuale = 0;
 								this.mainData.Kv[index].changed = false;
 								this.mainData.Kv[index].valoreLettura = (Int16)valRec;	
@@ -709,7 +709,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 19:
+							case Ki:
                                 this.mainData.Ki[index].valAttuale = 0;
 								this.mainData.Ki[index].changed = false;
 								this.mainData.Ki[index].valoreLettura = (Int16)valRec;	
@@ -721,7 +721,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 20:
+							case Inserzione:
                                 this.mainData.Inserzione[index].valAttuale = 0;
 								this.mainData.Inserzione[index].changed = false;
 								this.mainData.Inserzione[index].valoreLettura = (Int16)valRec;	
@@ -736,7 +736,7 @@ namespace Configuratore_TALDENIA
 							// A new bus address ends the write here: the remaining tables and the
 							// final frame to register 31 are not sent, because further frames
 							// would still carry the old address.
-							case 21: //slave address
+							case ModbusAddr: //slave address
 								this.mainData.AddModbus[index].valAttuale = 0;
 								this.mainData.AddModbus[index].changed = false;
 								// Removes the 0xAA marker added when sending, e.g. 0xAA05 read
@@ -750,7 +750,7 @@ namespace Configuratore_TALDENIA
 								this.writeSemaforo = false;
 								BlockSerial_CB();
 								break;
-							case 22://baudrate
+							case SerBaudrate://baudrate
 								this.mainData.SerBaudrate[index].valAttuale = 0;
 								this.mainData.SerBaudrate[index].changed = false;
 								this.mainData.SerBaudrate[index].valoreLettura = (Int16)valRec;	
@@ -762,7 +762,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 23://Parity
+							case SerParity://Parity
 								this.mainData.SerParity[index].valAttuale = 0;
 								this.mainData.SerParity[index].changed = false;
 								this.mainData.SerParity[index].valoreLettura = (Int16)valRec;	
@@ -774,7 +774,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 24://Stop bit
+							case SerStop://Stop bit
 								this.mainData.SerStop[index].valAttuale = 0;
 								this.mainData.SerStop[index].changed = false;
 								this.mainData.SerStop[index].valoreLettura = (Int16)valRec;	
@@ -788,7 +788,7 @@ namespace Configuratore_TALDENIA
 									index=0;	
 								}
 								break;
-							case 26:
+							case Matricola:
 								//matricola scheda
 								this.mainData.Matricola[index].valAttuale = 0;
 								this.mainData.Matricola[index].changed = false;
