@@ -68,7 +68,7 @@ public class ConfiguratoreLinkTests : TaldeniaTest
             Assert.Equal("mV", Text("txtTipoDac2"));
             Assert.Equal("12,5000", Text("txtKv"));
             Assert.Equal("3,0250", Text("txtKi"));
-            Assert.Equal("Aron", Text("cbInsezione"));
+            Assert.Equal("Aron", Text("cbInserzione"));
             Assert.Equal("1", Text("tbModbusAdd"));
             Assert.Equal("19200", Text("cbBaudrate1"));
             Assert.Equal("Even", Text("cbParity1"));

@@ -26,8 +26,8 @@ public class ConfiguratoreStartTests : TaldeniaTest
         Assert.DoesNotContain("9600", ingressi);
         Assert.DoesNotContain("Even", ingressi);
         Assert.Equal(new[] { "Lineare", "Quadratica" }, C<ComboBox>("cbCurvaDAC1").Items.Cast<string>());
-        Assert.Equal(new[] { "4 Fili", "Aron" }, C<ComboBox>("cbInsezione").Items.Cast<string>());
-        Assert.Equal(7, Data.serial.mobbusAddress);
+        Assert.Equal(new[] { "4 Fili", "Aron" }, C<ComboBox>("cbInserzione").Items.Cast<string>());
+        Assert.Equal(7, Data.serial.modbusAddress);
 
         // The missing keys were written with their defaults.
         Assert.Contains("BAUDRATE=9600", Ui.ReadFile("Settings.ini"));
@@ -50,7 +50,7 @@ public class ConfiguratoreStartTests : TaldeniaTest
             Ui.Get<Button>(f, "cmdOk").PerformClick();
         });
         C<Button>("cmdSettings").PerformClick();
-        Assert.Equal(9, Data.serial.mobbusAddress);
+        Assert.Equal(9, Data.serial.modbusAddress);
         Assert.Equal(Parity.Even, Data.serial.Parity);
 
         Ui.WhenShown("frmSettings", f =>
@@ -59,7 +59,7 @@ public class ConfiguratoreStartTests : TaldeniaTest
             Ui.Get<Button>(f, "cmdAnnulla").PerformClick();
         });
         C<ToolStripMenuItem>("settingsToolStripMenuItem").PerformClick();
-        Assert.Equal(9, Data.serial.mobbusAddress);
+        Assert.Equal(9, Data.serial.modbusAddress);
 
         // An empty address or baud rate keeps the previous value.
         Ui.WhenShown("frmSettings", f =>
@@ -69,7 +69,7 @@ public class ConfiguratoreStartTests : TaldeniaTest
             Ui.Get<Button>(f, "cmdOk").PerformClick();
         });
         C<Button>("cmdSettings").PerformClick();
-        Assert.Equal(9, Data.serial.mobbusAddress);
+        Assert.Equal(9, Data.serial.modbusAddress);
         Assert.Equal(9600, Data.serial.BaudRate);
 
         Close();

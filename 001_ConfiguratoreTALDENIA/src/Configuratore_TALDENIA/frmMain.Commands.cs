@@ -296,8 +296,8 @@ namespace Configuratore_TALDENIA
 			}
 			try
 			{
-				cbInsezione.Text = Insert[mainData.Inserzione[0].valoreLettura];
-				cbInsezione.ForeColor = Color.Black;
+				cbInserzione.Text = Insert[mainData.Inserzione[0].valoreLettura];
+				cbInserzione.ForeColor = Color.Black;
 				mainData.Inserzione[0].changed = false;
 			}
 			catch

@@ -293,7 +293,7 @@ namespace Configuratore_TALDENIA
 
         private global::System.Windows.Forms.Label label26;
 
-        private global::System.Windows.Forms.ComboBox cbInsezione;
+        private global::System.Windows.Forms.ComboBox cbInserzione;
 
         private global::System.Windows.Forms.Label label27;
 
@@ -535,13 +535,13 @@ namespace Configuratore_TALDENIA
             Insert[1] = s;
 
             //Insert Combo
-            cbInsezione.Items.Clear();
+            cbInserzione.Items.Clear();
 
             foreach (string o in Insert)
             {
                 if (o != null)
                 {
-                    cbInsezione.Items.Add(o);
+                    cbInserzione.Items.Add(o);
                 }
             }
         }

@@ -131,7 +131,7 @@ namespace Configuratore_TALDENIA
 
         /// <summary>
         /// Same position lookup as cbIdxChangeCurva, but against this.Insert. Only a combo named
-        /// cbInsezione writes the result, into Inserzione[0].
+        /// cbInserzione writes the result, into Inserzione[0].
         /// </summary>
         private void cbIdxChangeInserzione(object sender, EventArgs e)
         {
@@ -144,9 +144,8 @@ namespace Configuratore_TALDENIA
                     string name = local.Name;
                     if (name != null)
                     {
-                        // The name compared here is cbInsezione as written. Any other name only
-                        // gets the red text.
-                        if (name == "cbInsezione")
+                        // Any other name only gets the red text.
+                        if (name == "cbInserzione")
                         {
                             this.mainData.Inserzione[0].changed = true;
                             this.mainData.Inserzione[0].valAttuale = num;

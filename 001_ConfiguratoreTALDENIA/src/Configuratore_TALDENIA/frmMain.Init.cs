@@ -535,7 +535,7 @@ namespace Configuratore_TALDENIA
             mainData.Inserzione[0].changed = false;
 
             // The Modbus address register is at 0x03 and is kept apart from the INI value
-            // mainData.serial.mobbusAddress, which is the address the program uses to talk to the
+            // mainData.serial.modbusAddress, which is the address the program uses to talk to the
             // device.
             mainData.AddModbus[0].address = 0x03;
             mainData.AddModbus[0].points = 2;
@@ -716,7 +716,7 @@ namespace Configuratore_TALDENIA
 
                 //apre il file e legge i valori------------------------------------
                 dummy = iniReader.GetIniValue("SERIALE", "MODBUS", "1");     //nlegge address Modbus----
-                mainData.serial.mobbusAddress = Convert.ToByte(dummy);
+                mainData.serial.modbusAddress = Convert.ToByte(dummy);
                 dummy = iniReader.GetIniValue("SERIALE", "BAUDRATE", "9600");    //legge Baudrate--
                 mainData.serial.BaudRate = Convert.ToInt32(dummy);
                 // Port names are stored in upper case, so "com3" and "COM3" give the same setting.
@@ -868,7 +868,7 @@ namespace Configuratore_TALDENIA
         {
             try
             {
-                iniReader.WriteIniValue("SERIALE", "MODBUS", Convert.ToString(mainData.serial.mobbusAddress));
+                iniReader.WriteIniValue("SERIALE", "MODBUS", Convert.ToString(mainData.serial.modbusAddress));
                 iniReader.WriteIniValue("SERIALE", "BAUDRATE", Convert.ToString(mainData.serial.BaudRate));
                 iniReader.WriteIniValue("SERIALE", "COM", mainData.serial.PortName);
                 // Convert.ToString on an enum gives its name, the same text the load step compares

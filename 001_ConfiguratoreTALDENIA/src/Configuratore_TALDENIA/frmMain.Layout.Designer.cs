@@ -24,7 +24,7 @@ namespace Configuratore_TALDENIA
             this.label27 = new System.Windows.Forms.Label();
             this.tbModbusAdd = new System.Windows.Forms.TextBox();
             this.label26 = new System.Windows.Forms.Label();
-            this.cbInsezione = new System.Windows.Forms.ComboBox();
+            this.cbInserzione = new System.Windows.Forms.ComboBox();
             this.cbCurvaDAC8 = new System.Windows.Forms.ComboBox();
             this.cbCurvaDAC7 = new System.Windows.Forms.ComboBox();
             this.cbCurvaDAC6 = new System.Windows.Forms.ComboBox();
@@ -156,7 +156,7 @@ namespace Configuratore_TALDENIA
             this.gbMain.Controls.Add(this.label27);
             this.gbMain.Controls.Add(this.tbModbusAdd);
             this.gbMain.Controls.Add(this.label26);
-            this.gbMain.Controls.Add(this.cbInsezione);
+            this.gbMain.Controls.Add(this.cbInserzione);
             this.gbMain.Controls.Add(this.cbCurvaDAC8);
             this.gbMain.Controls.Add(this.cbCurvaDAC7);
             this.gbMain.Controls.Add(this.cbCurvaDAC6);
@@ -398,14 +398,14 @@ namespace Configuratore_TALDENIA
             this.label26.TabIndex = 101;
             this.label26.Text = "Inserzione:";
             // 
-            // cbInsezione
+            // cbInserzione
             // 
-            this.cbInsezione.FormattingEnabled = true;
-            this.cbInsezione.Location = new System.Drawing.Point(343, 296);
-            this.cbInsezione.Name = "cbInsezione";
-            this.cbInsezione.Size = new System.Drawing.Size(73, 21);
-            this.cbInsezione.TabIndex = 100;
-            this.cbInsezione.SelectedIndexChanged += new System.EventHandler(this.cbIdxChangeInserzione);
+            this.cbInserzione.FormattingEnabled = true;
+            this.cbInserzione.Location = new System.Drawing.Point(343, 296);
+            this.cbInserzione.Name = "cbInserzione";
+            this.cbInserzione.Size = new System.Drawing.Size(73, 21);
+            this.cbInserzione.TabIndex = 100;
+            this.cbInserzione.SelectedIndexChanged += new System.EventHandler(this.cbIdxChangeInserzione);
             // 
             // cbCurvaDAC8
             // 

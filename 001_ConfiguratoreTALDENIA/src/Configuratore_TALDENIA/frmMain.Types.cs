@@ -57,7 +57,7 @@ namespace Configuratore_TALDENIA
             public string PortName;
             public Int32 BaudRate;
             public int WriteTimeout, ReadTimeout;
-            public byte mobbusAddress;
+            public byte modbusAddress;
             public Parity Parity;
             public StopBits StopBits;
             public Handshake Handshake;

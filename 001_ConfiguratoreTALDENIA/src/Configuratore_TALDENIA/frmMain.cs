@@ -51,7 +51,7 @@ namespace Configuratore_TALDENIA
 						case 9:
 							value[0]=0;
 							value[1]=0;
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false,Convert.ToUInt16(31), value,1,ref ToSend, ref frameLen , ref expectedLen);
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false,Convert.ToUInt16(31), value,1,ref ToSend, ref frameLen , ref expectedLen);
 							semaforo=0;
 							break; //caso iniziale scrivo il registro di protezione
 						//prima parte
@@ -65,7 +65,7 @@ namespace Configuratore_TALDENIA
 								// valAttuale 0x1234 gives 0x12, 0x34.
 								value[0]=(byte)((this.mainData.Dac1[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(this.mainData.Dac1[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(this.mainData.Dac1[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac 1
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(this.mainData.Dac1[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac 1
 								semaforo=0;
 							}
 							else
@@ -87,7 +87,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((this.mainData.Dac2[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(this.mainData.Dac2[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(this.mainData.Dac2[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac2
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(this.mainData.Dac2[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac2
 								semaforo=0;
 							}
 							else
@@ -108,7 +108,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((this.mainData.Dac3[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(this.mainData.Dac3[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(this.mainData.Dac3[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac3
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(this.mainData.Dac3[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac3
 								semaforo=0;
 							}
 							else
@@ -129,7 +129,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((this.mainData.Dac4[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(this.mainData.Dac4[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(this.mainData.Dac4[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac4
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(this.mainData.Dac4[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac4
 								semaforo=0;
 							}
 							else
@@ -150,7 +150,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((mainData.Dac5[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(mainData.Dac5[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Dac5[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac5
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Dac5[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac5
 								semaforo=0;
 							}
 							else
@@ -171,7 +171,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((mainData.Dac6[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(mainData.Dac6[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Dac6[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac6
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Dac6[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac6
 								semaforo=0;
 							}
 							else
@@ -192,7 +192,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((mainData.Dac7[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(mainData.Dac7[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Dac7[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac7
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Dac7[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac7
 								semaforo=0;
 							}
 							else
@@ -213,7 +213,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((mainData.Dac8[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(mainData.Dac8[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Dac8[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac8
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Dac8[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // dac8
 								semaforo=0;
 							}
 							else
@@ -234,7 +234,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((mainData.Kv[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(mainData.Kv[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Kv[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // Kv
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Kv[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // Kv
 								semaforo=0;
 							}
 							else
@@ -256,7 +256,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]=(byte)((mainData.Ki[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(mainData.Ki[index].valAttuale &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Ki[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // Ki
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Ki[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // Ki
 								semaforo=0;
 							}
 							else
@@ -279,7 +279,7 @@ namespace Configuratore_TALDENIA
 								// recover the address, e.g. address 5 is sent as 0xAA05.
 								value[0]= 0xAA;
 								value[1]=(byte)(mainData.AddModbus[index].valAttuale  &0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.AddModbus[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // ModbusAdd 
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.AddModbus[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // ModbusAdd 
 								semaforo=0;
 							}
 							else
@@ -302,7 +302,7 @@ namespace Configuratore_TALDENIA
 								// byte is always 0.
 								value[0]= (byte)(0x0);
 								value[1]= (byte)(mainData.SerBaudrate[index].valAttuale & 0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.SerBaudrate[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // Baudrate 
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.SerBaudrate[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // Baudrate 
 								semaforo=0;
 							}
 							else
@@ -323,7 +323,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]= (byte)(0x0);
 								value[1]=(byte)(mainData.SerParity[index].valAttuale & 0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.SerParity[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // Parity 
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.SerParity[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // Parity 
 								semaforo=0;
 							}
 							else
@@ -344,7 +344,7 @@ namespace Configuratore_TALDENIA
 							{
 								value[0]= (byte)(0x0);
 								value[1]= (byte)(mainData.SerStop[index].valAttuale & 0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.SerStop[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // Stop bit 
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.SerStop[index].address), value, 1, ref ToSend, ref frameLen, ref expectedLen); // Stop bit 
 								semaforo=0;
 							}
 							else
@@ -373,7 +373,7 @@ namespace Configuratore_TALDENIA
 							        {
 								        value[0]=(byte)((mainData.Matricola[index].valAttuale>>8)&0x0ff);
 								        value[1]=(byte)(mainData.Matricola[index].valAttuale&0x0ff);
-							        Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Matricola[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // tabella valori
+							        Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Matricola[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // tabella valori
 								    semaforo=0;
 							    }
 							    else
@@ -411,7 +411,7 @@ namespace Configuratore_TALDENIA
 								//inserzione
 								value[0]=(byte)((mainData.Inserzione[index].valAttuale>>8)&0x0ff);
 								value[1]=(byte)(mainData.Inserzione[index].valAttuale&0x0ff);
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false, Convert.ToUInt16(mainData.Inserzione[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // tabella valori
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false, Convert.ToUInt16(mainData.Inserzione[index].address),value, 1, ref ToSend, ref frameLen, ref expectedLen); // tabella valori
 								semaforo=0;
 							}
 							else
@@ -432,7 +432,7 @@ namespace Configuratore_TALDENIA
 							value[1]=2;
 							// Same frame as case 9 but with 2; the loop stops once its reply
 							// arrives (state 2, case 27).
-							Modbus.CreateWriteHoldRegsMessage(mainData.serial.mobbusAddress, false,Convert.ToUInt16(31), value,1,ref ToSend, ref frameLen , ref expectedLen);
+							Modbus.CreateWriteHoldRegsMessage(mainData.serial.modbusAddress, false,Convert.ToUInt16(31), value,1,ref ToSend, ref frameLen , ref expectedLen);
 							semaforo=0;
 							break;
 					}
@@ -849,7 +849,7 @@ namespace Configuratore_TALDENIA
 				switch (semaforo)
 				{
 					case 3:
-						Modbus.CreateReadHoldRegsMessage(mainData.serial.mobbusAddress, tabelle[CBindex][index].address, tabelle[CBindex][index].points, ref ToSend, ref frameLen, ref expectedLen);
+						Modbus.CreateReadHoldRegsMessage(mainData.serial.modbusAddress, tabelle[CBindex][index].address, tabelle[CBindex][index].points, ref ToSend, ref frameLen, ref expectedLen);
 						semaforo=0;
 						break;
 					case 0:

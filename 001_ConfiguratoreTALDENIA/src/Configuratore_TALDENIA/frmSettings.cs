@@ -30,7 +30,7 @@ namespace Configuratore_TALDENIA
                 // alphabetical either way.
                 cbPort1.Sorted = true;
             }
-            mtbModbus.Text = serial.mobbusAddress.ToString();
+            mtbModbus.Text = serial.modbusAddress.ToString();
 
             // Inizializza le altri combo provenienti dal Modbus con
             // i settaggi per la Taldenia e non quelli del programma Taldenia.
@@ -116,7 +116,7 @@ namespace Configuratore_TALDENIA
             // An address or baud rate that is empty or not a number in range leaves the previous
             // value in place, as the switches below do with unknown text.
             byte indirizzo;
-            if (byte.TryParse(mtbModbus.Text, out indirizzo)) serial.mobbusAddress = indirizzo;
+            if (byte.TryParse(mtbModbus.Text, out indirizzo)) serial.modbusAddress = indirizzo;
             serial.PortName = cbPort1.Text;
             int baudRate;
             if (int.TryParse(cbBaudrate1.Text, out baudRate)) serial.BaudRate = baudRate;
