@@ -64,69 +64,69 @@ namespace Configuratore_TALDENIA
         /// </summary>
         private void cbIdxChangeCurva(object sender, EventArgs e)
         {
-            ComboBox local = (ComboBox)sender;
-            short num = 0;
+            ComboBox cb = (ComboBox)sender;
+            short posizione = 0;
             // The position counter moves on every entry, including null ones, so the stored value
             // is the array index and not the count of non-null entries.
             foreach (string str in this.curve)
             {
                 // A null entry never matches, even against empty combo text.
-                if ((str != null) && (local.Text == str))
+                if ((str != null) && (cb.Text == str))
                 {
                     // The combo name picks the channel. A name outside these eight cases still
                     // turns the text red but marks nothing as changed.
-                    switch (local.Name)
+                    switch (cb.Name)
                     {
                         case "cbCurvaDAC1":
                             this.mainData.Dac1[8].changed = true;
-                            this.mainData.Dac1[8].valAttuale = num;
+                            this.mainData.Dac1[8].valAttuale = posizione;
                             break;
 
                         case "cbCurvaDAC2":
                             this.mainData.Dac2[8].changed = true;
-                            this.mainData.Dac2[8].valAttuale = num;
+                            this.mainData.Dac2[8].valAttuale = posizione;
                             break;
 
                         case "cbCurvaDAC3":
                             this.mainData.Dac3[8].changed = true;
-                            this.mainData.Dac3[8].valAttuale = num;
+                            this.mainData.Dac3[8].valAttuale = posizione;
                             break;
 
                         case "cbCurvaDAC4":
                             this.mainData.Dac4[8].changed = true;
-                            this.mainData.Dac4[8].valAttuale = num;
+                            this.mainData.Dac4[8].valAttuale = posizione;
                             break;
 
                         case "cbCurvaDAC5":
                             this.mainData.Dac5[8].changed = true;
-                            this.mainData.Dac5[8].valAttuale = num;
+                            this.mainData.Dac5[8].valAttuale = posizione;
                             break;
 
                         case "cbCurvaDAC6":
                             this.mainData.Dac6[8].changed = true;
-                            this.mainData.Dac6[8].valAttuale = num;
+                            this.mainData.Dac6[8].valAttuale = posizione;
                             break;
 
                         case "cbCurvaDAC7":
                             this.mainData.Dac7[8].changed = true;
-                            this.mainData.Dac7[8].valAttuale = num;
+                            this.mainData.Dac7[8].valAttuale = posizione;
                             break;
 
                         case "cbCurvaDAC8":
                             this.mainData.Dac8[8].changed = true;
-                            this.mainData.Dac8[8].valAttuale = num;
+                            this.mainData.Dac8[8].valAttuale = posizione;
                             break;
                     }
                     // Red text marks the field as edited. focusLeaveText reads the changed flag,
                     // not the colour, to decide whether to restore a field.
-                    local.ForeColor = Color.Red;
+                    cb.ForeColor = Color.Red;
                     return;
                 }
-                num = (short)(num + 1);
+                posizione = (short)(posizione + 1);
             }
             // Text that matches no entry is replaced by the first curve, and nothing in mainData
             // is marked as changed.
-            local.Text = this.curve[0];
+            cb.Text = this.curve[0];
         }
 
         /// <summary>
@@ -135,29 +135,29 @@ namespace Configuratore_TALDENIA
         /// </summary>
         private void cbIdxChangeInserzione(object sender, EventArgs e)
         {
-            ComboBox local = (ComboBox)sender;
-            short num = 0;
+            ComboBox cb = (ComboBox)sender;
+            short posizione = 0;
             foreach (string str in this.Insert)
             {
-                if ((str != null) && (local.Text == str))
+                if ((str != null) && (cb.Text == str))
                 {
-                    string name = local.Name;
+                    string name = cb.Name;
                     if (name != null)
                     {
                         // Any other name only gets the red text.
                         if (name == "cbInserzione")
                         {
                             this.mainData.Inserzione[0].changed = true;
-                            this.mainData.Inserzione[0].valAttuale = num;
+                            this.mainData.Inserzione[0].valAttuale = posizione;
                         }
                     }
-                    local.ForeColor = Color.Red;
+                    cb.ForeColor = Color.Red;
                     return;
                 }
-                num = (short)(num + 1);
+                posizione = (short)(posizione + 1);
             }
             // Unmatched text falls back to the first entry of Insert, with no change recorded.
-            local.Text = this.Insert[0];
+            cb.Text = this.Insert[0];
         }
 
         /// <summary>
@@ -167,54 +167,54 @@ namespace Configuratore_TALDENIA
         /// </summary>
         private void cbIdxChange(object sender, EventArgs e)
         {
-            ComboBox local = (ComboBox)sender;
-            short num = 0;
+            ComboBox cb = (ComboBox)sender;
+            short posizione = 0;
             // The counter counts every entry, including nulls, so the offsets below are array
             // positions.
             foreach (string str in this.descrizioni)
             {
-                if ((str != null) && (local.Text == str))
+                if ((str != null) && (cb.Text == str))
                 {
-                    switch (local.Name)
+                    switch (cb.Name)
                     {
                         case "cbIngressiDac1":
                             this.mainData.Dac1[0].changed = true;
-                            this.mainData.Dac1[0].valAttuale = num;
+                            this.mainData.Dac1[0].valAttuale = posizione;
                             break;
 
                         case "cbIngressiDac2":
                             this.mainData.Dac2[0].changed = true;
-                            this.mainData.Dac2[0].valAttuale = num;
+                            this.mainData.Dac2[0].valAttuale = posizione;
                             break;
 
                         case "cbIngressiDac3":
                             this.mainData.Dac3[0].changed = true;
-                            this.mainData.Dac3[0].valAttuale = num;
+                            this.mainData.Dac3[0].valAttuale = posizione;
                             break;
 
                         case "cbIngressiDac4":
                             this.mainData.Dac4[0].changed = true;
-                            this.mainData.Dac4[0].valAttuale = num;
+                            this.mainData.Dac4[0].valAttuale = posizione;
                             break;
 
                         case "cbIngressiDac5":
                             this.mainData.Dac5[0].changed = true;
-                            this.mainData.Dac5[0].valAttuale = num;
+                            this.mainData.Dac5[0].valAttuale = posizione;
                             break;
 
                         case "cbIngressiDac6":
                             this.mainData.Dac6[0].changed = true;
-                            this.mainData.Dac6[0].valAttuale = num;
+                            this.mainData.Dac6[0].valAttuale = posizione;
                             break;
 
                         case "cbIngressiDac7":
                             this.mainData.Dac7[0].changed = true;
-                            this.mainData.Dac7[0].valAttuale = num;
+                            this.mainData.Dac7[0].valAttuale = posizione;
                             break;
 
                         case "cbIngressiDac8":
                             this.mainData.Dac8[0].changed = true;
-                            this.mainData.Dac8[0].valAttuale = num;
+                            this.mainData.Dac8[0].valAttuale = posizione;
                             break;
 
                         case "cbBaudrate1":
@@ -222,32 +222,32 @@ namespace Configuratore_TALDENIA
                             // Stores the position minus 70, so the entry at position 70 becomes 0
                             // and the one at 72 becomes 2. Reordering descrizioni shifts every
                             // stored baud setting.
-                            this.mainData.SerBaudrate[0].valAttuale = (short)(num - 70);
+                            this.mainData.SerBaudrate[0].valAttuale = (short)(posizione - 70);
                             break;
 
                         case "cbParity1":
                             this.mainData.SerParity[0].changed = true;
                             // Offset 0x4b, which is 75: position 75 stores 0 and position 77
                             // stores 2.
-                            this.mainData.SerParity[0].valAttuale = (short)(num - 0x4b);
+                            this.mainData.SerParity[0].valAttuale = (short)(posizione - 0x4b);
                             break;
 
                         case "cbBitStop1":
                             this.mainData.SerStop[0].changed = true;
                             // Offset 0x49, which is 73: position 73 stores 0. A stop-bit text
                             // found at a lower position would give a negative value.
-                            this.mainData.SerStop[0].valAttuale = (short)(num - 0x49);
+                            this.mainData.SerStop[0].valAttuale = (short)(posizione - 0x49);
                             break;
                     }
                     // Reached for every matching text, even for a combo name not listed above, so
                     // red text alone does not prove that a value was recorded.
-                    local.ForeColor = Color.Red;
+                    cb.ForeColor = Color.Red;
                     return;
                 }
-                num = (short)(num + 1);
+                posizione = (short)(posizione + 1);
             }
             // Unmatched text is reset to the first entry of descrizioni, whatever the combo.
-            local.Text = this.descrizioni[0];
+            cb.Text = this.descrizioni[0];
         }
 
         /// <summary>
@@ -257,8 +257,8 @@ namespace Configuratore_TALDENIA
         /// </summary>
         private void focusLeaveText(object sender, EventArgs e)
         {
-            TextBox local = (TextBox)sender;
-            string name = local.Name;
+            TextBox tb = (TextBox)sender;
+            string name = tb.Name;
             // A control without a name has nothing to match, so it is left as it is.
             if (name == null)
             {
@@ -278,7 +278,7 @@ namespace Configuratore_TALDENIA
                         // Zeroing valAttuale together with the text keeps the pending value from
                         // holding an earlier, abandoned edit.
                         this.mainData.Dac2[1].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac2[1].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac2[1].valoreLettura);
                     }
                     return;
                 }
@@ -287,7 +287,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac3[1].changed)
                     {
                         this.mainData.Dac3[1].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac3[1].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac3[1].valoreLettura);
                     }
                     return;
                 }
@@ -296,7 +296,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac4[1].changed)
                     {
                         this.mainData.Dac4[1].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac4[1].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac4[1].valoreLettura);
                     }
                     return;
                 }
@@ -305,7 +305,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac5[1].changed)
                     {
                         this.mainData.Dac5[1].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac5[1].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac5[1].valoreLettura);
                     }
                     return;
                 }
@@ -314,7 +314,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac6[1].changed)
                     {
                         this.mainData.Dac6[1].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac6[1].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac6[1].valoreLettura);
                     }
                     return;
                 }
@@ -323,7 +323,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac7[1].changed)
                     {
                         this.mainData.Dac7[1].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac7[1].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac7[1].valoreLettura);
                     }
                     return;
                 }
@@ -332,7 +332,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac8[1].changed)
                     {
                         this.mainData.Dac8[1].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac8[1].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac8[1].valoreLettura);
                     }
                     return;
                 }
@@ -341,7 +341,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac1[2].changed)
                     {
                         this.mainData.Dac1[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac1[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac1[2].valoreLettura);
                     }
                     return;
                 }
@@ -350,7 +350,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac2[2].changed)
                     {
                         this.mainData.Dac2[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac2[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac2[2].valoreLettura);
                     }
                     return;
                 }
@@ -359,7 +359,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac3[2].changed)
                     {
                         this.mainData.Dac3[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac3[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac3[2].valoreLettura);
                     }
                     return;
                 }
@@ -368,7 +368,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac4[2].changed)
                     {
                         this.mainData.Dac4[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac4[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac4[2].valoreLettura);
                     }
                     return;
                 }
@@ -377,7 +377,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac5[2].changed)
                     {
                         this.mainData.Dac5[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac5[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac5[2].valoreLettura);
                     }
                     return;
                 }
@@ -386,7 +386,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac6[2].changed)
                     {
                         this.mainData.Dac6[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac6[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac6[2].valoreLettura);
                     }
                     return;
                 }
@@ -395,7 +395,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac7[2].changed)
                     {
                         this.mainData.Dac7[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac7[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac7[2].valoreLettura);
                     }
                     return;
                 }
@@ -404,7 +404,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac8[2].changed)
                     {
                         this.mainData.Dac8[2].valAttuale = 0;
-                        local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac8[2].valoreLettura);
+                        tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac8[2].valoreLettura);
                     }
                     return;
                 }
@@ -415,7 +415,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac1[3].changed)
                     {
                         this.mainData.Dac1[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac1[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac1[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -424,7 +424,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac2[3].changed)
                     {
                         this.mainData.Dac2[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac2[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac2[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -433,7 +433,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac3[3].changed)
                     {
                         this.mainData.Dac3[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac3[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac3[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -442,7 +442,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac4[3].changed)
                     {
                         this.mainData.Dac4[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac4[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac4[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -451,7 +451,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac5[3].changed)
                     {
                         this.mainData.Dac5[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac5[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac5[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -460,7 +460,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac6[3].changed)
                     {
                         this.mainData.Dac6[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac6[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac6[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -469,7 +469,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac7[3].changed)
                     {
                         this.mainData.Dac7[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac7[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac7[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -478,7 +478,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac8[3].changed)
                     {
                         this.mainData.Dac8[3].valAttuale = 0;
-                        local.Text = this.mainData.Dac8[3].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac8[3].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -488,7 +488,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac1[4].changed)
                     {
                         this.mainData.Dac1[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac1[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac1[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -497,7 +497,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac2[4].changed)
                     {
                         this.mainData.Dac2[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac2[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac2[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -506,7 +506,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac3[4].changed)
                     {
                         this.mainData.Dac3[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac3[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac3[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -515,7 +515,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac4[4].changed)
                     {
                         this.mainData.Dac4[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac4[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac4[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -524,7 +524,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac5[4].changed)
                     {
                         this.mainData.Dac5[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac5[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac5[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -533,7 +533,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac6[4].changed)
                     {
                         this.mainData.Dac6[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac6[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac6[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -542,7 +542,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac7[4].changed)
                     {
                         this.mainData.Dac7[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac7[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac7[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -551,7 +551,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac8[4].changed)
                     {
                         this.mainData.Dac8[4].valAttuale = 0;
-                        local.Text = this.mainData.Dac8[4].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac8[4].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -561,7 +561,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac1[5].changed)
                     {
                         this.mainData.Dac1[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac1[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac1[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -570,7 +570,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac2[5].changed)
                     {
                         this.mainData.Dac2[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac2[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac2[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -579,7 +579,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac3[5].changed)
                     {
                         this.mainData.Dac3[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac3[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac3[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -588,7 +588,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac4[5].changed)
                     {
                         this.mainData.Dac4[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac4[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac4[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -597,7 +597,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac5[5].changed)
                     {
                         this.mainData.Dac5[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac5[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac5[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -606,7 +606,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac6[5].changed)
                     {
                         this.mainData.Dac6[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac6[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac6[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -615,7 +615,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac7[5].changed)
                     {
                         this.mainData.Dac7[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac7[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac7[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -624,7 +624,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac8[5].changed)
                     {
                         this.mainData.Dac8[5].valAttuale = 0;
-                        local.Text = this.mainData.Dac8[5].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac8[5].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -634,7 +634,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac1[6].changed)
                     {
                         this.mainData.Dac1[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac1[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac1[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -643,7 +643,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac2[6].changed)
                     {
                         this.mainData.Dac2[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac2[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac2[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -652,7 +652,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac3[6].changed)
                     {
                         this.mainData.Dac3[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac3[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac3[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -661,7 +661,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac4[6].changed)
                     {
                         this.mainData.Dac4[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac4[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac4[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -670,7 +670,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac5[6].changed)
                     {
                         this.mainData.Dac5[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac5[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac5[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -679,7 +679,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac6[6].changed)
                     {
                         this.mainData.Dac6[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac6[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac6[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -688,7 +688,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac7[6].changed)
                     {
                         this.mainData.Dac7[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac7[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac7[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -697,7 +697,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.Dac8[6].changed)
                     {
                         this.mainData.Dac8[6].valAttuale = 0;
-                        local.Text = this.mainData.Dac8[6].valoreLettura.ToString();
+                        tb.Text = this.mainData.Dac8[6].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -707,7 +707,7 @@ namespace Configuratore_TALDENIA
                     if (!this.mainData.AddModbus[0].changed)
                     {
                         this.mainData.AddModbus[0].valAttuale = 0;
-                        local.Text = this.mainData.AddModbus[0].valoreLettura.ToString();
+                        tb.Text = this.mainData.AddModbus[0].valoreLettura.ToString();
                     }
                     return;
                 }
@@ -722,7 +722,7 @@ namespace Configuratore_TALDENIA
                         // The second part is zeroed as well, so a restored field leaves no pending
                         // value in either half.
                         this.mainData.Kv[1].valAttuale = 0;
-                        local.Text = ((UInt16)this.mainData.Kv[0].valoreLettura).ToString() + "," + this.mainData.Kv[1].valoreLettura.ToString("0000");
+                        tb.Text = ((UInt16)this.mainData.Kv[0].valoreLettura).ToString() + "," + this.mainData.Kv[1].valoreLettura.ToString("0000");
                     }
                     return;
                 }
@@ -733,7 +733,7 @@ namespace Configuratore_TALDENIA
                     {
                         this.mainData.Ki[0].valAttuale = 0;
                         this.mainData.Ki[1].valAttuale = 0;
-                        local.Text = ((UInt16)this.mainData.Ki[0].valoreLettura).ToString() + "," + this.mainData.Ki[1].valoreLettura.ToString("0000");
+                        tb.Text = ((UInt16)this.mainData.Ki[0].valoreLettura).ToString() + "," + this.mainData.Ki[1].valoreLettura.ToString("0000");
                     }
                     return;
                 }
@@ -743,97 +743,97 @@ namespace Configuratore_TALDENIA
                 {
                     // Zeroes the pending value of every serial-number item, however many the array
                     // holds.
-                    int num3 = 0;
-                    foreach (dataStruct local2 in this.mainData.Matricola)
+                    int i = 0;
+                    foreach (dataStruct voce in this.mainData.Matricola)
                     {
-                        this.mainData.Matricola[num3].valAttuale = 0;
-                        num3++;
+                        this.mainData.Matricola[i].valAttuale = 0;
+                        i++;
                     }
                     // Forty characters: two per item for the twenty items read below. The array
                     // must therefore hold at least twenty items, or the reads below go past its
                     // end.
                     char[] testoMatricola = new char[40];
                     int index = 0;
-                    int num2 = 0;
+                    int count = 0;
                     // Each item gives two characters, high byte first and then low byte. For
                     // example, 0x4142 gives 'A' then 'B'. The cast to ushort keeps a negative
                     // value from sign-extending into the high byte.
-                    testoMatricola[index++] = Convert.ToChar((ushort)mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura >> 8);
-                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[num2].valoreLettura & 0xff);
-                    num2++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura >> 8);
+                    testoMatricola[index++] = Convert.ToChar((ushort)this.mainData.Matricola[count].valoreLettura & 0xff);
+                    count++;
                     // The counter is reused here as the write position for cleaning up the
                     // characters.
-                    num2 = 0;
+                    count = 0;
                     foreach (char ch in testoMatricola)
                     {
                         // Control characters, including the zero bytes of unused space, become
                         // spaces so the text box shows blanks.
                         if (ch < ' ')
                         {
-                            testoMatricola[num2] = ' ';
+                            testoMatricola[count] = ' ';
                         }
                         else if (ch > '}')
                         {
-                            testoMatricola[num2] = ' ';
+                            testoMatricola[count] = ' ';
                         }
-                        num2++;
+                        count++;
                     }
                     // The string is always forty characters long. Trailing spaces are kept, not
                     // trimmed.
@@ -846,7 +846,7 @@ namespace Configuratore_TALDENIA
             else if (!this.mainData.Dac1[1].changed)
             {
                 this.mainData.Dac1[1].valAttuale = 0;
-                local.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac1[1].valoreLettura);
+                tb.Text = this.convertitoreFiltroMoltiplicativo(this.mainData.Dac1[1].valoreLettura);
             }
         }
 
