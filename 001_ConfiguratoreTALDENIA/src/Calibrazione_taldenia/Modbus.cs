@@ -278,7 +278,7 @@ namespace Calibrazione_taldenia
                     }
                     else
                     {
-                        value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3]);
+                        value = (buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3];
                     }
                     break;
 
@@ -291,7 +291,7 @@ namespace Calibrazione_taldenia
                     else
                     {
 
-                        value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3]);
+                        value = (buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3];
                     }
                     break;
 
@@ -303,7 +303,7 @@ namespace Calibrazione_taldenia
                     else
                     {
 
-                        value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3]);
+                        value = (buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3];
                     }
                     break;
 
@@ -316,7 +316,7 @@ namespace Calibrazione_taldenia
                     else
                     {
 
-                        value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3]);
+                        value = (buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3];
                     }
                     break;
 
@@ -327,7 +327,7 @@ namespace Calibrazione_taldenia
                     }
                     else
                     {
-                        value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3]);
+                        value = (buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3];
                     }
                     break;
 
@@ -340,7 +340,7 @@ namespace Calibrazione_taldenia
                      else
                      {
 
-                         value = (Int32)((buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3]);
+                         value = (buffer[startByte] << 24) + (buffer[startByte + 1] << 16) + (buffer[startByte + 2] << 8) + buffer[startByte + 3];
                      }
                      break;
 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using IniClassReadWrite;
 
-// INI FILE CLASS
-
 namespace Configuratore_TALDENIA
 {
     public partial class frmMain : Form

@@ -21,9 +21,7 @@ namespace Configuratore_TALDENIA
         private void frmSettings_Load(object sender, EventArgs e)
         {
             // Prendi l'elenco porte disponibili.
-            String[] ArrayComPortsNames = null;
-            ArrayComPortsNames = SerialPort.GetPortNames();
-            foreach(string Ports in ArrayComPortsNames)
+            foreach(string Ports in SerialPort.GetPortNames())
             {
                 cbPort1.Items.Add(Ports);
                 // Setting Sorted inside the loop re-sorts on every add; the final order is

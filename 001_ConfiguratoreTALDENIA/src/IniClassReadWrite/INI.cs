@@ -27,11 +27,9 @@ namespace IniClassReadWrite
             int MAX_CHARS = 256;
             StringBuilder buffer = new StringBuilder(MAX_CHARS);
 
-            string nombre = "";
-
             // A stored but empty value also returns 0, so an empty entry is treated as missing and
             // overwritten with Default.
-            if (GetPrivateProfileString(section, key, nombre, buffer, MAX_CHARS, FileName) != 0)
+            if (GetPrivateProfileString(section, key, "", buffer, MAX_CHARS, FileName) != 0)
                 return buffer.ToString();
             else
             {
