@@ -13,7 +13,7 @@ namespace ModbConfigurator
 
             for (pos = 0; pos < bufferLen; pos++)
             {
-                crc = (ushort)(crc ^ (ushort)buffer[pos]);
+                crc = (ushort)(crc ^ buffer[pos]);
 
                 for (j = 8; j != 0; j--)
                 {
@@ -45,10 +45,10 @@ namespace ModbConfigurator
             if (bufferLen < 2) return false;
 
             ushort crc = CalcCRC(buffer, bufferLen - 2);
-            byte bHi = (byte)(crc & 0xFF);
-            byte bLo = (byte)((crc>>8) & 0xFF);
+            byte crcLo = (byte)(crc & 0xFF);
+            byte crcHi = (byte)((crc>>8) & 0xFF);
 
-            return ((buffer[bufferLen - 2] == bHi) && (buffer[bufferLen - 1] == bLo));
+            return ((buffer[bufferLen - 2] == crcLo) && (buffer[bufferLen - 1] == crcHi));
         }      
 
         //---------------------------------------------------------------------------
@@ -94,8 +94,8 @@ namespace ModbConfigurator
                 pos = 7;
                 for (int i = 0; i < (numWords * 2); i += 2)
                 {
-                    buffer[pos++] = (byte)(newValue[i]);
-                    buffer[pos++] = (byte)(newValue[i + 1]);
+                    buffer[pos++] = newValue[i];
+                    buffer[pos++] = newValue[i + 1];
                 }
             }
             else
@@ -123,7 +123,7 @@ namespace ModbConfigurator
                 case 3:
                     startIndex = (UInt16)(3 + (idx * 2));
 
-                    res = (UInt16)buffer[startIndex];
+                    res = buffer[startIndex];
                     res = (UInt16)((res << 8) + buffer[startIndex + 1]);
                     break;
                 default:

@@ -747,7 +747,6 @@ namespace ModbConfigurator {
                         return;
 
                     reg = (ModbRegister)gridData.Rows[e.RowIndex].Tag;
-                    DataGridViewCell c = gridData.Rows[e.RowIndex].Cells[3];
 
                     UpdateDisplayValue(reg, true);
                 }

@@ -27,7 +27,7 @@ namespace ModbConfigurator {
         private bool mAsyncReadEndList = false;
         private int mAsyncReadTO = 1000;
         private int mDevAddress = 1;
-        private int mReadTO = 1000;
+        private int mReadTO = READ_TIMEOUT;
         private int mPollTO = 100;
         private SerialPort serModb = new SerialPort();
         private Thread mCommThread;
@@ -115,7 +115,6 @@ namespace ModbConfigurator {
 
         private void CheckValue(object sender, KeyPressEventArgs e){
 			char chr = e.KeyChar;
-			string text = ((TextBox)sender).Text;
 
 			if (chr < '0' || chr > '9')
 			{
@@ -129,7 +128,6 @@ namespace ModbConfigurator {
 
         private void ToolStripCheckValue(object sender, KeyPressEventArgs e) {
             char chr = e.KeyChar;
-            string text = ((ToolStripTextBox)sender).Text;
 
             if (chr < '0' || chr > '9') {
                 // composizione tasto
@@ -157,7 +155,7 @@ namespace ModbConfigurator {
                 // Invertendoli in modo tale da ottenere il messaggio da spedire.
                 byte[] tmp = BitConverter.GetBytes(reg.mFloatValue);
                 commBuff = new byte[4] {tmp[1], tmp[0], tmp[3], tmp[2]};
-                Modbus.CreateWriteHoldRegsMessage((byte)DevAddress, true, reg.mAddress, commBuff, (uint)2, ref buff, ref buffLen, ref expLen);
+                Modbus.CreateWriteHoldRegsMessage((byte)DevAddress, true, reg.mAddress, commBuff, 2, ref buff, ref buffLen, ref expLen);
                 
                 EnableComponents(false);
 
@@ -173,7 +171,7 @@ namespace ModbConfigurator {
                 commBuff[2] = (byte)((reg.mCmdValue & 0x0000FF00L) >> 8);
                 commBuff[3] = (byte)(reg.mCmdValue & 0x000000FFL);
 
-                Modbus.CreateWriteHoldRegsMessage((byte)DevAddress, true, reg.mAddress, commBuff, (uint)2, ref buff, ref buffLen, ref expLen);
+                Modbus.CreateWriteHoldRegsMessage((byte)DevAddress, true, reg.mAddress, commBuff, 2, ref buff, ref buffLen, ref expLen);
 
                 EnableComponents(false);
 
@@ -187,7 +185,7 @@ namespace ModbConfigurator {
                 commBuff[0] = (byte)((reg.mCmdValue & 0xFF00L) >> 8);
                 commBuff[1] = (byte)(reg.mCmdValue & 0x00FFL);
 
-                Modbus.CreateWriteHoldRegsMessage((byte)DevAddress, false, reg.mAddress, commBuff, (uint)1, ref buff, ref buffLen, ref expLen);
+                Modbus.CreateWriteHoldRegsMessage((byte)DevAddress, false, reg.mAddress, commBuff, 1, ref buff, ref buffLen, ref expLen);
 
                 EnableComponents(false);
 
